@@ -1,0 +1,9 @@
+namespace RalviDor.DB
+{
+    /// <summary>
+    /// Сущность - Экзамен
+    /// </summary>
+    public partial class Exam
+    {
+    }
+}

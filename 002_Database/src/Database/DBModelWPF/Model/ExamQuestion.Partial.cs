@@ -1,0 +1,9 @@
+namespace RalviDor.DB
+{
+    /// <summary>
+    /// Ссылка на вопрос вообще
+    /// </summary>
+    public partial class ExamQuestion
+    {
+    }
+}

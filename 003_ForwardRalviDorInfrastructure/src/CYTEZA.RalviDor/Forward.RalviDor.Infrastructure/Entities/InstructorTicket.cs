@@ -1,0 +1,14 @@
+using System;
+using Forward.NetExam.Infrastructure.Common;
+
+namespace Forward.NetExam.Infrastructure.Entities {
+    public class InstructorTicket : IEntity, IEntity<Guid> {
+        public Guid Id { get; set; }
+
+        public Guid InstructorId { get; set; }
+
+        public Guid TicketId { get; set; }
+
+        public Guid TicketCategoryId { get; set; }
+    }
+}

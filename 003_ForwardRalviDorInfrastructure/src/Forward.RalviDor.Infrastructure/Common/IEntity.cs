@@ -1,0 +1,7 @@
+namespace Forward.NetExam.Infrastructure.Common
+{
+	public interface IEntity<out TKey>
+	{
+		TKey Id { get; }
+	}
+}

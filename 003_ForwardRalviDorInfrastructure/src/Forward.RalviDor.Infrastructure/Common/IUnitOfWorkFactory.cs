@@ -1,0 +1,7 @@
+namespace Forward.NetExam.Infrastructure.Common
+{
+	public interface IUnitOfWorkFactory
+	{
+		IUnitOfWork Create();
+	}
+}

@@ -1,0 +1,9 @@
+namespace Forward.NetExam.Infrastructure.Common
+{
+	public enum IoCLifetimeMode
+	{
+		PerRequest,
+		Persistant,
+		ContainerControlled
+	}
+}

@@ -1,0 +1,13 @@
+namespace Forward.NetExam.Infrastructure.Common
+{
+	public enum TicketCategies : int
+	{
+		A,
+		В,
+		DOPOG = 7,
+		EXCAVATOR,
+		CRANE,
+		DOPOG_CISTERN,
+		Tractor,
+	}
+}

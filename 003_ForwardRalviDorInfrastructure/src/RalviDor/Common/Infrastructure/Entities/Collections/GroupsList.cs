@@ -1,0 +1,13 @@
+using Forward.Toolkit.Collections;
+
+namespace Forward.NetExam.Infrastructure.Entities.Collections
+{
+    /// <summary>
+    /// Коллекция групп
+    /// </summary>
+    public class GroupsList : AsyncObservableCollection<Group>
+    {
+
+    }
+
+}

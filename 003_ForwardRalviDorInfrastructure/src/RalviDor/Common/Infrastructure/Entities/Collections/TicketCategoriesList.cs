@@ -1,0 +1,8 @@
+using Forward.Toolkit.Collections;
+
+namespace Forward.NetExam.Infrastructure.Entities.Collections
+{
+    public class TicketCategoriesList : AsyncObservableCollection<TicketCategory>
+    {
+    }
+}
