@@ -787,7 +787,7 @@ namespace SSCEToSQLiteMigrator
                 this._contextFactory = contextFactory;
             }
 
-            public void Migrate<TEntity>(Func<TContext, IDbSet<TEntity>> dbSetSelector, Func<TEntity, TEntity> entityConverter,
+            public void Migrate<TEntity>(Func<TContext, System.Data.Entity.IDbSet<TEntity>> dbSetSelector, Func<TEntity, TEntity> entityConverter,
                 string stageName = null, Expression<Func<TEntity, bool>> filter = null)
                 where TEntity : class
             {
@@ -873,7 +873,7 @@ namespace SSCEToSQLiteMigrator
             }
 
             public void Migrate<TBranchEntity, TEntity>(Func<databaseEntities, ObjectSet<TBranchEntity>> branchSetSelector,
-                Func<TContext, IDbSet<TEntity>> dbSetSelector, Func<TBranchEntity, TEntity> entityConverter,
+                Func<TContext, System.Data.Entity.IDbSet<TEntity>> dbSetSelector, Func<TBranchEntity, TEntity> entityConverter,
                 string stageName = null, Expression<Func<TBranchEntity, bool>> filter = null)
                 where TBranchEntity : class
                 where TEntity : class

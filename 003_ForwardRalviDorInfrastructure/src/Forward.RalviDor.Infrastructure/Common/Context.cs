@@ -15,47 +15,47 @@ namespace Forward.NetExam.Infrastructure.Common
 
     public class Context : DbContext
     {
-        public IDbSet<Answer> Answers { get; set; }
+        public System.Data.Entity.IDbSet<Answer> Answers { get; set; }
 
-        public IDbSet<DbVersion> DBVersions { get; set; }
+        public System.Data.Entity.IDbSet<DbVersion> DBVersions { get; set; }
 
-        public IDbSet<Exam> Exams { get; set; }
+        public System.Data.Entity.IDbSet<Exam> Exams { get; set; }
 
-        public IDbSet<ExamQuestion> ExamQuestions { get; set; }
+        public System.Data.Entity.IDbSet<ExamQuestion> ExamQuestions { get; set; }
 
-        public IDbSet<ExamStudent> ExamStudents { get; set; }
+        public System.Data.Entity.IDbSet<ExamStudent> ExamStudents { get; set; }
 
-        public IDbSet<Group> Groups { get; set; }
+        public System.Data.Entity.IDbSet<Group> Groups { get; set; }
 
-        public IDbSet<Image> Images { get; set; }
+        public System.Data.Entity.IDbSet<Image> Images { get; set; }
 
-        public IDbSet<ImageMapping> ImageMappings { get; set; }
+        public System.Data.Entity.IDbSet<ImageMapping> ImageMappings { get; set; }
 
-        public IDbSet<Instructor> Instructors { get; set; }
+        public System.Data.Entity.IDbSet<Instructor> Instructors { get; set; }
 
-        public IDbSet<InstructorsToGroupsLink> InstructorsToGroupsLinks { get; set; }
+        public System.Data.Entity.IDbSet<InstructorsToGroupsLink> InstructorsToGroupsLinks { get; set; }
 
-        public IDbSet<InstructorTicket> InstructorTickets { get; set; }
+        public System.Data.Entity.IDbSet<InstructorTicket> InstructorTickets { get; set; }
 
-        public IDbSet<Question> Questions { get; set; }
+        public System.Data.Entity.IDbSet<Question> Questions { get; set; }
 
-        public IDbSet<QuestionCategory> QuestionCategories { get; set; }
+        public System.Data.Entity.IDbSet<QuestionCategory> QuestionCategories { get; set; }
 
-        public IDbSet<School> Schools { get; set; }
+        public System.Data.Entity.IDbSet<School> Schools { get; set; }
 
-        public IDbSet<ShadowAnswer> ShadowAnswers { get; set; }
+        public System.Data.Entity.IDbSet<ShadowAnswer> ShadowAnswers { get; set; }
 
-        public IDbSet<Student> Students { get; set; }
+        public System.Data.Entity.IDbSet<Student> Students { get; set; }
 
-        public IDbSet<TestResult> TestResults { get; set; }
+        public System.Data.Entity.IDbSet<TestResult> TestResults { get; set; }
 
-        public IDbSet<TestType> TestTypes { get; set; }
+        public System.Data.Entity.IDbSet<TestType> TestTypes { get; set; }
 
-        public IDbSet<TestTypesToTicketCategoriesLink> TestTypesToTicketCategoriesLinks { get; set; }
+        public System.Data.Entity.IDbSet<TestTypesToTicketCategoriesLink> TestTypesToTicketCategoriesLinks { get; set; }
 
-        public IDbSet<Ticket> Tickets { get; set; }
+        public System.Data.Entity.IDbSet<Ticket> Tickets { get; set; }
 
-        public IDbSet<TicketCategory> TicketCategories { get; set; }
+        public System.Data.Entity.IDbSet<TicketCategory> TicketCategories { get; set; }
 
         static Context()
         {
