@@ -63,7 +63,7 @@ namespace Forward.NetExam.Infrastructure.SQLite.Sql
         private static string GetStoreType(EdmProperty property)
         {
             var typeName = property.TypeName;
-            return property.MaxLength.HasValue && !property.IsMaxLength
+            return property.MaxLength.HasValue && !property.IsMaxLength && property.MaxLength.Value < int.MaxValue
                 ? $"{typeName}({property.MaxLength.Value})"
                 : typeName;
         }

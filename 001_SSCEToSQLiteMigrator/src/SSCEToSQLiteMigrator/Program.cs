@@ -174,10 +174,11 @@ namespace SSCEToSQLiteMigrator
             // если указана миграция базы настроек - работаем с ней и выходим
             if (mode == MigrateSettingsMode)
             {
-                var settingsFilePath = args[args.Length - 4];
-                var newDbPath = args[args.Length - 3];
-                var newUserTheoryDbPath = args[args.Length - 2];
-                var newTicketsDbPath = args[args.Length - 1];
+                var paths = args.Where(it => !it.StartsWith("--")).ToArray();
+                var settingsFilePath = paths[paths.Length - 4];
+                var newDbPath = paths[paths.Length - 3];
+                var newUserTheoryDbPath = paths[paths.Length - 2];
+                var newTicketsDbPath = paths[paths.Length - 1];
 
                 MigrateSettings(newDbPath, newUserTheoryDbPath, newTicketsDbPath, settingsFilePath);
                 return;
