@@ -6,8 +6,18 @@ namespace System.Data.SqlServerCe
 {
     public sealed class SqlCeCommand : DbCommand
     {
-        private readonly SQLiteCommand _inner = new SQLiteCommand();
+        private readonly SQLiteCommand _inner;
         private SqlCeConnection _connection;
+        private SqlCeTransaction _transaction;
+
+        public SqlCeCommand() : this(new SQLiteCommand())
+        {
+        }
+
+        internal SqlCeCommand(SQLiteCommand inner)
+        {
+            _inner = inner;
+        }
 
         public override string CommandText { get => _inner.CommandText; set => _inner.CommandText = value; }
 
@@ -33,8 +43,12 @@ namespace System.Data.SqlServerCe
 
         protected override DbTransaction DbTransaction
         {
-            get => _inner.Transaction;
-            set => _inner.Transaction = (SQLiteTransaction)value;
+            get => _transaction;
+            set
+            {
+                _transaction = (SqlCeTransaction)value;
+                _inner.Transaction = _transaction?.Inner;
+            }
         }
 
         public override void Cancel() => _inner.Cancel();

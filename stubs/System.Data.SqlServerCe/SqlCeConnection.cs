@@ -1,14 +1,14 @@
 // Заглушка (stand-in) SQL Server Compact: соединение с файлом .sdf, который хранится как база SQLite.
-// Ключи SQL Server Compact, которых нет у SQLite, отбрасываются.
+// Из строки подключения SQL Server Compact берутся файл (Data Source) и пароль (Password, файл шифруется, как на стороне SQLite);
+// остальные ключи SQL Server Compact (Persist Security Info, Max Buffer Size, Temp File Max Size, Max Database Size...) отбрасываются.
 using System.Data.Common;
 using System.Data.SQLite;
-using System.Linq;
 
 namespace System.Data.SqlServerCe
 {
     public sealed class SqlCeConnection : DbConnection
     {
-        private static readonly string[] IgnoredKeys = { "Persist Security Info", "Max Buffer Size", "Temp File Max Size", "Max Database Size" };
+        private static readonly string[] KeptKeys = { "Data Source", "Password" };
 
         private string _connectionString;
 
@@ -19,6 +19,7 @@ namespace System.Data.SqlServerCe
         public SqlCeConnection(string connectionString)
         {
             Inner = new SQLiteConnection();
+            Inner.StateChange += (sender, e) => OnStateChange(e);
             ConnectionString = connectionString;
         }
 
@@ -44,6 +45,8 @@ namespace System.Data.SqlServerCe
         public override string ServerVersion => "4.0.8876.1";
 
         public override ConnectionState State => Inner.State;
+
+        protected override DbProviderFactory DbProviderFactory => SqlCeProviderFactory.Instance;
 
         public override void ChangeDatabase(string databaseName) => Inner.ChangeDatabase(databaseName);
 
@@ -72,7 +75,8 @@ namespace System.Data.SqlServerCe
 
         public override void Close() => Inner.Close();
 
-        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => Inner.BeginTransaction(isolationLevel);
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
+            => new SqlCeTransaction(this, Inner.BeginTransaction(isolationLevel));
 
         protected override DbCommand CreateDbCommand() => new SqlCeCommand { Connection = this };
 
@@ -86,14 +90,15 @@ namespace System.Data.SqlServerCe
 
         internal static string ToSQLiteConnectionString(string connectionString)
         {
-            var builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
-            foreach (var key in builder.Keys.Cast<string>().ToArray())
+            var source = new DbConnectionStringBuilder { ConnectionString = connectionString };
+            var target = new DbConnectionStringBuilder();
+            foreach (var key in KeptKeys)
             {
-                if (IgnoredKeys.Any(k => string.Equals(k, key, StringComparison.OrdinalIgnoreCase)))
-                    builder.Remove(key);
+                if (source.TryGetValue(key, out var value) && !string.IsNullOrEmpty(Convert.ToString(value)))
+                    target[key] = value;
             }
 
-            return builder.ConnectionString;
+            return target.ConnectionString;
         }
     }
 }

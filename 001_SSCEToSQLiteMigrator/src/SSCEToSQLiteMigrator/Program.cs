@@ -192,21 +192,21 @@ namespace SSCEToSQLiteMigrator
                 _databaseFolder = args.Last();
 
                 // если есть файл content.sdf результата и нет файла database.sdf, значит пользовательские данных не было, удаляем файл и выходим
-                if (File.Exists(_databaseFolder + "\\" + SsceContentFile)
-                 && !File.Exists(_databaseFolder + "\\" + SsceDatabaseFile))
+                if (File.Exists(Path.Combine(_databaseFolder, SsceContentFile))
+                 && !File.Exists(Path.Combine(_databaseFolder, SsceDatabaseFile)))
                 {
                     Log("Целевая база не содержит пользовательских данных");
 
                     if (args.Contains(DeleteSourceKey))
                     {
                         Log("Удаляем старую базу");
-                        File.Delete(_databaseFolder + "\\" + SsceContentFile);
+                        File.Delete(Path.Combine(_databaseFolder, SsceContentFile));
                     }
 
                     return;
                 }
 
-                if (File.Exists(_databaseFolder + "\\" + SqLiteDatabaseFile))
+                if (File.Exists(Path.Combine(_databaseFolder, SqLiteDatabaseFile)))
                 {
                     Log("Обновленная база уже существует");
                     return;
@@ -216,8 +216,8 @@ namespace SSCEToSQLiteMigrator
             }
 
             // задаем пути к базам по умолчанию
-            _sscePath = _databaseFolder + "\\" + SsceDatabaseFile;
-            _sqlitePath = _databaseFolder + "\\" + SqLiteDatabaseFile;
+            _sscePath = Path.Combine(_databaseFolder, SsceDatabaseFile);
+            _sqlitePath = Path.Combine(_databaseFolder, SqLiteDatabaseFile);
 
             // если есть флаг задания пути к sdf
             var sdfKeyIndex = Array.IndexOf(args, SdfKey);
