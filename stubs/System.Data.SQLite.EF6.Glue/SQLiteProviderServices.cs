@@ -27,7 +27,8 @@ namespace System.Data.SQLite.EF6.Glue
         }
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
-            => (DbCommandDefinition)Call(InnerType.GetMethod("CreateDbCommandDefinition", AnyInstance), Inner, providerManifest, commandTree);
+            => (DbCommandDefinition)Call(InnerType.GetMethod("CreateDbCommandDefinition", AnyInstance, null,
+                new[] { typeof(DbProviderManifest), typeof(DbCommandTree) }, null), Inner, providerManifest, commandTree);
 
         protected override string GetDbProviderManifestToken(DbConnection connection)
             => (string)Call(InnerType.GetMethod("GetDbProviderManifestToken", AnyInstance), Inner, connection);

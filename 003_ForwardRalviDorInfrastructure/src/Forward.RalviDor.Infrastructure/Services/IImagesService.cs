@@ -17,7 +17,7 @@ public interface IImagesService
 	/// <summary>
 	/// Возвращает превью изображений из базы данных со стандартными вопросами
 	/// </summary>
-	IDictionary<Guid, Byte[]> GetOfficialSmallImages(IEnumerable<(Guid imageId, Guid categoryId)> imageIdPairs);
+	IDictionary<Guid, Byte[]> GetOfficialSmallImages(IEnumerable<(Guid TestTypeId, Guid ImageId)> imageIdPairs);
 	
 	/// <summary>
 	/// Возвращает превью изображений из базы данных пользователя

@@ -18,7 +18,7 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
         
         public bool IsReexamination(Exam exam, Student student)
         {
-            return Repository.SelectAllFromUserDatabase().FirstOrDefault(e => e.Id == exam.Id).Return(x => x.ExamStudents.Any(es => es.Exam.Id != exam.Id && es.Exam.Dt < exam.Dt && es.Student.Id == student.Id && es.Exam.Instructor.UserType == (int) UserType.Instructor), false);            
+            return Repository.SelectAllFromUserDatabase().SelectMany(x => x.ExamStudents).Any(es => es.Exam.Id != exam.Id && es.Exam.Dt < exam.Dt && es.Student.Id == student.Id && es.Exam.Instructor.UserType == (int) UserTypesEnum.Instructor);            
         }
      
         public IQueryable<Exam> SelectByStudentAndId(Student student, Exam exam)

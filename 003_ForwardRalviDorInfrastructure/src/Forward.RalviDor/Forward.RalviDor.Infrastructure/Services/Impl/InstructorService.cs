@@ -54,7 +54,7 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
                 result = null;
 
             if (result == null)
-                result = SelectAllFromUserDatabase().FirstOrDefault(i => i.Nick == login && i.Password == password && i.UserType == (int)UserTypesEnum.Administrator);
+                result = SelectAllFromUserDatabase().FirstOrDefault(i => i.Nick == login && i.Password == password && i.UserType == (int)UserTypesEnum.Admin);
 
 
 
@@ -65,7 +65,7 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
         {
             var newUser = new Instructor
             {
-                UserType = (int)UserTypesEnum.Administrator,
+                UserType = (int)UserTypesEnum.Admin,
                 Id = Guid.NewGuid(),
                 FirstName = _localisationService.GetValueOrDefault("UserType.Administrator", "Администратор"),
                 Nick = login,
@@ -79,12 +79,12 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
 
         public bool AdminExists()
         {
-            return _instructorRepository.SelectAllFromUserDatabase().Any(x => x.UserType == (int)UserTypesEnum.Administrator);
+            return _instructorRepository.SelectAllFromUserDatabase().Any(x => x.UserType == (int)UserTypesEnum.Admin);
         }
 
         public System.Collections.Generic.IEnumerable<Instructor> GetInstructorsList()
         {
-            return SelectAllFromUserDatabase().Where(t => t.UserType != (int)UserTypesEnum.Administrator);
+            return SelectAllFromUserDatabase().Where(t => t.UserType != (int)UserTypesEnum.Admin);
         }
 
         public System.Collections.Generic.IEnumerable<Tuple<Guid, Guid>> GetActiveUserTicketsByInstructor(Guid instructorId)

@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace Forward.NetExam.Infrastructure.Common
+{
+	/// <summary>
+	/// База данных: наборы сущностей над одним Context
+	/// </summary>
+	public interface IDatabase : IDisposable
+	{
+		Context Context { get; }
+
+		IDbSet<TEntity, TKey> GetDbSet<TEntity, TKey>() where TEntity : class, IEntity<TKey>;
+
+		void MarkAsModified<TEntity, TKey>(TEntity entity) where TEntity : class, IEntity<TKey>;
+
+		void SaveChanges();
+
+		void SaveChangesAsync();
+
+		/// <summary>
+		/// Отбрасывает несохранённые изменения
+		/// </summary>
+		void RollbackChanges();
+
+		IDbConnection GetConnection();
+
+		void Disconnect();
+
+		void DetachEntity(IEnumerable<Object> entityList);
+	}
+}

@@ -1,0 +1,9 @@
+namespace Forward.NetExam.Infrastructure.Common
+{
+	/// <summary>
+	/// Сервис приложения
+	/// </summary>
+	public interface IService
+	{
+	}
+}
