@@ -11,56 +11,60 @@ using Xunit;
 namespace Tests.Infrastructure
 {
     [Collection("Infrastructure")]
-    public class ExamServiceTests
+    public class ExamServiceTests : IFactory<IExamStudentService>
     {
         private sealed class DerivedExam : Exam { }
-
         private sealed class DerivedExamStudent : ExamStudent { }
-
         private sealed class DerivedShadowAnswer : ShadowAnswer { }
 
-        private sealed class Factory : IFactory<IExamStudentService>
-        {
-            public IExamStudentService Service { get; set; }
+        private ExamStudentService _examStudents;
+        private ExamService _exams;
 
-            public IExamStudentService Create() => Service;
+        public IExamStudentService Create() => _examStudents;
+
+        private void Build(IUnitOfWork unitOfWork)
+        {
+            _examStudents = new ExamStudentService(new ExamStudentRepository(unitOfWork), unitOfWork);
+            _exams = new ExamService(new ExamRepository(unitOfWork), unitOfWork, this);
         }
 
-        private static Exam AddExam(ExamService exams, Instructor instructor, int daysAgo)
-            => exams.Upsert(new Exam { Id = Guid.NewGuid(), InstructorId = instructor.Id, Instructor = instructor, Dt = DateTime.Today.AddDays(-daysAgo), TimeLimit = 20 });
+        private Exam AddExam(UserTypesEnum instructorType, int daysAgo, params Student[] students)
+        {
+            var instructor = new Instructor { Id = Guid.NewGuid(), Nick = instructorType.ToString(), UserType = (int)instructorType };
+            var exam = _exams.Upsert(new Exam { Id = Guid.NewGuid(), InstructorId = instructor.Id, Instructor = instructor, Dt = DateTime.Today.AddDays(-daysAgo) });
+            foreach (var student in students)
+                _examStudents.Upsert(new ExamStudent { Id = Guid.NewGuid(), ExamId = exam.Id, Student = student, StudentId = student.Id, AnswerNumber = "1" });
+            return exam;
+        }
 
         [Fact]
         public void Exams_and_exam_students_are_upserted_and_reexamination_is_found()
         {
             using (var db = new UserDatabase())
             {
-                var examStudents = new ExamStudentService(new ExamStudentRepository(db.UnitOfWork), db.UnitOfWork);
-                var exams = new ExamService(new ExamRepository(db.UnitOfWork), db.UnitOfWork, new Factory { Service = examStudents });
-                var instructor = new Instructor { Id = Guid.NewGuid(), Nick = "petrov", UserType = (int)UserTypesEnum.Instructor };
-                var inspector = new Instructor { Id = Guid.NewGuid(), Nick = "gibdd", UserType = (int)UserTypesEnum.Inspector };
-                var student = new Student { Id = Guid.NewGuid(), Name = "Иванов" };
-                var other = new Student { Id = Guid.NewGuid(), Name = "Сидоров" };
-                var byInspector = AddExam(exams, inspector, 14);
-                var first = AddExam(exams, instructor, 7);
-                var second = AddExam(exams, instructor, 0);
-                foreach (var (exam, s) in new[] { (byInspector, other), (first, student), (second, student), (second, other) })
-                    examStudents.Upsert(new ExamStudent { Id = Guid.NewGuid(), Exam = exam, ExamId = exam.Id, Student = s, StudentId = s.Id, AnswerNumber = "1" });
+                Build(db.UnitOfWork);
+                var ivanov = new Student { Id = Guid.NewGuid(), Name = "Иванов" };
+                var sidorov = new Student { Id = Guid.NewGuid(), Name = "Сидоров" };
+                AddExam(UserTypesEnum.Inspector, 14, sidorov);
+                var first = AddExam(UserTypesEnum.Instructor, 7, ivanov);
+                var second = AddExam(UserTypesEnum.Instructor, 0, ivanov, sidorov);
 
-                Assert.False(exams.IsReexamination(first, student));
-                Assert.True(exams.IsReexamination(second, student));
-                Assert.False(exams.IsReexamination(second, other));
-                Assert.Single(exams.SelectByStudentAndId(student, second));
+                Assert.False(_exams.IsReexamination(first, ivanov));
+                Assert.True(_exams.IsReexamination(second, ivanov));
+                Assert.False(_exams.IsReexamination(second, sidorov)); // прошлый экзамен принимал инспектор
+                Assert.Single(_exams.SelectByStudentAndId(ivanov, second));
 
-                var updated = exams.Upsert(new Exam { Id = second.Id, InstructorId = instructor.Id, Dt = second.Dt, TimeLimit = 45 });
-                Assert.Same(second, updated);
+                Assert.Same(second, _exams.Upsert(new Exam { Id = second.Id, InstructorId = second.InstructorId, Dt = second.Dt, TimeLimit = 45 }));
                 Assert.Equal(45, second.TimeLimit);
-                Assert.Equal(3, exams.GetExams().Count());
-
-                var answer = examStudents.SelectAllFromUserDatabase().First();
-                answer.IsCorrect = true;
-                examStudents.Upsert(answer);
-                using (var again = db.UnitOfWorkFactory.Create())
-                    Assert.Single(new ExamStudentRepository(again).SelectAllFromUserDatabase().Where(es => es.IsCorrect));
+                var examStudent = first.ExamStudents.Single();
+                examStudent.IsCorrect = true;
+                _examStudents.Upsert(examStudent);
+                using (var other = db.UnitOfWorkFactory.Create())
+                {
+                    Assert.Equal(3, other.UserDatabase.Context.Exams.Count());
+                    Assert.Equal(45, other.UserDatabase.Context.Exams.Find(second.Id).TimeLimit);
+                    Assert.Equal(examStudent.Id, other.UserDatabase.Context.ExamStudents.Single(es => es.IsCorrect).Id);
+                }
             }
         }
 
@@ -69,18 +73,15 @@ namespace Tests.Infrastructure
         {
             using (var db = new UserDatabase())
             {
-                var examStudents = new ExamStudentService(new ExamStudentRepository(db.UnitOfWork), db.UnitOfWork);
-                var exams = new ExamService(new ExamRepository(db.UnitOfWork), db.UnitOfWork, new Factory { Service = examStudents });
+                Build(db.UnitOfWork);
                 var shadowAnswers = new ShadowAnswersService(new ShadowAnswerRepository(db.UnitOfWork), db.UnitOfWork);
-                var exam = AddExam(exams, new Instructor { Id = Guid.NewGuid(), Nick = "petrov" }, 0);
-                var student = new Student { Id = Guid.NewGuid(), Name = "Иванов" };
-                var examStudent = examStudents.Upsert(new ExamStudent { Id = Guid.NewGuid(), ExamId = exam.Id, Student = student, StudentId = student.Id, AnswerNumber = "1" });
-                var question = new ExamQuestion { Id = Guid.NewGuid(), Text = "?", CreationTime = DateTime.Now };
+                var exam = AddExam(UserTypesEnum.Instructor, 0, new Student { Id = Guid.NewGuid(), Name = "Иванов" });
+                var question = new ExamQuestion { Id = Guid.NewGuid(), Text = "?" };
                 new ExamQuestionService(new ExamQuestionRepository(db.UnitOfWork), db.UnitOfWork).Insert(question);
                 var shadow = shadowAnswers.Upsert(new ShadowAnswer { Id = Guid.NewGuid(), ExamQuestionId = question.Id, Text = "Стоп" });
 
-                Assert.Throws<NotSupportedException>(() => exams.Upsert(new DerivedExam { Id = exam.Id }));
-                Assert.Throws<NotSupportedException>(() => examStudents.Upsert(new DerivedExamStudent { Id = examStudent.Id }));
+                Assert.Throws<NotSupportedException>(() => _exams.Upsert(new DerivedExam { Id = exam.Id }));
+                Assert.Throws<NotSupportedException>(() => _examStudents.Upsert(new DerivedExamStudent { Id = exam.ExamStudents.Single().Id }));
                 Assert.Throws<NotImplementedException>(() => shadowAnswers.Upsert(new DerivedShadowAnswer { Id = shadow.Id }));
                 Assert.Equal("Стоп", question.ShadowAnswers.Single().Text);
             }
@@ -99,8 +100,8 @@ namespace Tests.Infrastructure
                 var question = new Question { Id = Guid.NewGuid(), Text = "?" };
                 new QuestionRepository(db.UnitOfWork).Insert(question);
                 var today = DateTime.Today;
-                foreach (var (student, day) in new[] { (students[0], today), (students[0], today), (students[1], today), (students[1], today.AddDays(-1)) })
-                    results.Insert(new TestResult { Id = Guid.NewGuid(), QuestionId = question.Id, StudentId = student.Id, TestDt = day });
+                foreach (var (student, day) in new[] { (0, today), (0, today), (1, today), (1, today.AddDays(-1)) })
+                    results.Insert(new TestResult { Id = Guid.NewGuid(), QuestionId = question.Id, StudentId = students[student].Id, TestDt = day });
 
                 Assert.Equal(3, results.SelectByDate(today).Count);
                 Assert.Equal(4, results.SelectByGroupId(group.Id).Count());

@@ -12,32 +12,26 @@ namespace Tests.Infrastructure
     [Collection("Infrastructure")]
     public class GroupServiceTests
     {
-        private sealed class Services
+        private StudentService _students;
+        private InstructorsToGroupsLinkService _links;
+        private GroupService _groups;
+
+        private void Build(IUnitOfWork unitOfWork)
         {
-            public Services(IUnitOfWork unitOfWork)
-            {
-                Results = new TestResultService(new TestResultRepository(unitOfWork), unitOfWork, null, null);
-                Students = new StudentService(new StudentRepository(unitOfWork), unitOfWork, Results);
-                Links = new InstructorsToGroupsLinkService(new InstructorsToGroupsLinkRepository(unitOfWork), unitOfWork);
-                Groups = new GroupService(new GroupRepository(unitOfWork), unitOfWork, Students, null, Links);
-                Instructors = new InstructorRepository(unitOfWork);
-            }
+            var results = new TestResultService(new TestResultRepository(unitOfWork), unitOfWork, null, null);
+            _students = new StudentService(new StudentRepository(unitOfWork), unitOfWork, results);
+            _links = new InstructorsToGroupsLinkService(new InstructorsToGroupsLinkRepository(unitOfWork), unitOfWork);
+            _groups = new GroupService(new GroupRepository(unitOfWork), unitOfWork, _students, null, _links);
+        }
 
-            public TestResultService Results { get; }
-            public StudentService Students { get; }
-            public InstructorsToGroupsLinkService Links { get; }
-            public GroupService Groups { get; }
-            public InstructorRepository Instructors { get; }
-
-            public Group AddGroup(string name, Instructor instructor, bool archive = false, params string[] students)
-            {
-                var group = new Group { Id = Guid.NewGuid(), Name = name, Created = DateTime.Today, IsArchive = archive };
-                Groups.Insert(group);
-                foreach (var student in students)
-                    Students.Insert(new Student { Id = Guid.NewGuid(), Name = student, GroupId = group.Id, DocOrg = student + " org" });
-                Links.Insert(new InstructorsToGroupsLink { Id = Guid.NewGuid(), GroupsId = group.Id, InstructorsId = instructor.Id });
-                return group;
-            }
+        private Group AddGroup(string name, Guid instructorId, bool archive, params string[] students)
+        {
+            var group = new Group { Id = Guid.NewGuid(), Name = name, IsArchive = archive };
+            _groups.Insert(group);
+            foreach (var student in students)
+                _students.Insert(new Student { Id = Guid.NewGuid(), Name = student, GroupId = group.Id, DocOrg = student + " org" });
+            _links.Insert(new InstructorsToGroupsLink { Id = Guid.NewGuid(), GroupsId = group.Id, InstructorsId = instructorId });
+            return group;
         }
 
         [Fact]
@@ -45,27 +39,23 @@ namespace Tests.Infrastructure
         {
             using (var db = new UserDatabase())
             {
-                var s = new Services(db.UnitOfWork);
+                Build(db.UnitOfWork);
                 var petrov = new Instructor { Id = Guid.NewGuid(), Nick = "petrov" };
                 var other = new Instructor { Id = Guid.NewGuid(), Nick = "other" };
-                s.Instructors.BatchInsert(new[] { petrov, other });
+                new InstructorRepository(db.UnitOfWork).BatchInsert(new[] { petrov, other });
+                var first = AddGroup(_groups.GenerateGroupName("Г-"), petrov.Id, false, "Иванов");
+                AddGroup(_groups.GenerateGroupName("Г-"), petrov.Id, false);
+                AddGroup("Архив", petrov.Id, true, "Сидоров");
+                AddGroup("Чужая", other.Id, false, "Козлов");
 
-                var name = s.Groups.GenerateGroupName("Г-");
-                var active = s.AddGroup(name, petrov, false, "Иванов");
-                s.AddGroup(s.Groups.GenerateGroupName("Г-"), petrov);
-                s.AddGroup("Архив", petrov, true, "Сидоров");
-                s.AddGroup("Чужая", other, false, "Козлов");
-
-                Assert.Equal("Г-1", name);
-                Assert.Equal("Г-3", s.Groups.GenerateGroupName("Г-"));
-                Assert.Equal(new[] { "Архив", "Г-1", "Г-2" }, s.Groups.GetGroupsByInstructor(petrov.Id).Select(g => g.Name));
-                Assert.Equal(new[] { "Г-1" }, s.Groups.SelectActiveGroupsWithStudents(petrov).Select(g => g.Name));
-                Assert.Equal(2, s.Groups.SelectActiveGroupsWithStudents(null).Count());
-                Assert.Equal(new[] { "Г-1", "Г-2" }, s.Groups.SelectActiveGroups(petrov).Select(g => g.Name));
-                var ivanov = active.Students.Single();
-                Assert.Same(active, s.Groups.GetGroupByStudentId(ivanov.Id));
-                Assert.Same(active, s.Groups.SelectGroupsByIds(new[] { active.Id }).Single());
-                Assert.Equal(new[] { "Иванов org", "Козлов org", "Сидоров org" }, s.Students.GetDocumentOrganizationsList().OrderBy(o => o));
+                Assert.Equal("Г-3", _groups.GenerateGroupName("Г-"));
+                Assert.Equal(new[] { "Архив", "Г-1", "Г-2" }, _groups.GetGroupsByInstructor(petrov.Id).Select(g => g.Name));
+                Assert.Equal(new[] { "Г-1" }, _groups.SelectActiveGroupsWithStudents(petrov).Select(g => g.Name));
+                Assert.Equal(new[] { "Г-1", "Чужая" }, _groups.SelectActiveGroupsWithStudents(null).Select(g => g.Name));
+                Assert.Equal(new[] { "Г-1", "Г-2" }, _groups.SelectActiveGroups(petrov).Select(g => g.Name));
+                Assert.Same(first, _groups.GetGroupByStudentId(first.Students.Single().Id));
+                Assert.Same(first, _groups.SelectGroupsByIds(new[] { first.Id }).Single());
+                Assert.Equal(new[] { "Иванов org", "Козлов org", "Сидоров org" }, _students.GetDocumentOrganizationsList().OrderBy(o => o));
             }
         }
 
@@ -74,22 +64,17 @@ namespace Tests.Infrastructure
         {
             using (var db = new UserDatabase())
             {
-                var s = new Services(db.UnitOfWork);
-                var petrov = new Instructor { Id = Guid.NewGuid(), Nick = "petrov" };
-                s.Instructors.Insert(petrov);
-                var group = s.AddGroup("Г-1", petrov, false, "Иванов", "Сидоров");
+                Build(db.UnitOfWork);
+                var group = AddGroup("Г-1", Guid.NewGuid(), false, "Иванов", "Сидоров");
                 var question = new Question { Id = Guid.NewGuid(), Text = "?" };
                 new QuestionRepository(db.UnitOfWork).Insert(question);
-                s.Results.Insert(new TestResult { Id = Guid.NewGuid(), QuestionId = question.Id, StudentId = group.Students.First().Id, TestDt = DateTime.Today });
+                new TestResultRepository(db.UnitOfWork).Insert(new TestResult { Id = Guid.NewGuid(), QuestionId = question.Id, StudentId = group.Students.First().Id });
 
-                s.Groups.DeleteSafe(group);
-
+                _groups.DeleteSafe(group);
                 using (var other = db.UnitOfWorkFactory.Create())
                 {
-                    Assert.Empty(new GroupRepository(other).SelectAllFromUserDatabase());
-                    Assert.Empty(new StudentRepository(other).SelectAllFromUserDatabase());
-                    Assert.Empty(new InstructorsToGroupsLinkRepository(other).SelectAllFromUserDatabase());
-                    Assert.Empty(new TestResultRepository(other).SelectAllFromUserDatabase());
+                    var c = other.UserDatabase.Context;
+                    Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { c.Groups.Count(), c.Students.Count(), c.InstructorsToGroupsLinks.Count(), c.TestResults.Count() });
                 }
             }
         }
@@ -103,7 +88,6 @@ namespace Tests.Infrastructure
                 var school = schools.GetSchoolInfo();
                 Assert.Same(school, schools.GetSchoolInfo());
                 Assert.Single(schools.SelectAllFromUserDatabase());
-
                 Assert.False(school.IsLicenseExpired());
                 school.LicDtEnd = DateTime.Now.AddDays(-1);
                 Assert.True(school.IsLicenseExpired());

@@ -12,45 +12,35 @@ using Xunit;
 namespace Tests.Infrastructure
 {
     [Collection("Infrastructure")]
-    public class InstructorServiceTests
+    public class InstructorServiceTests : ILocalizationService, IFactory<ITicketService>
     {
-        private static InstructorService Create(IUnitOfWork unitOfWork)
-            => new InstructorService(new InstructorRepository(unitOfWork), new InstructorTicketsRepository(unitOfWork), unitOfWork,
-                new NoTickets(), new Localization());
+        public string GetValueOrDefault(string key, string defaultValue) => key;
+
+        // TicketService (нужен только GetActiveUserTicketsByInstructor) требует каталогизатор и в сборку пока не входит
+        public ITicketService Create() => throw new NotSupportedException();
+
+        private InstructorService Create(IUnitOfWork unitOfWork)
+            => new InstructorService(new InstructorRepository(unitOfWork), new InstructorTicketsRepository(unitOfWork), unitOfWork, this, this);
 
         [Fact]
-        public void Admin_is_added_and_logs_in_with_its_password_only()
+        public void Admin_and_instructors_log_in_with_their_password_and_type_and_nicks_are_unique()
         {
             using (var db = new UserDatabase())
             {
                 var instructors = Create(db.UnitOfWork);
                 Assert.False(instructors.AdminExists());
                 instructors.AddAdmin("admin", "secret");
-
-                Assert.True(instructors.AdminExists());
-                var admin = instructors.TryLogin("admin", "secret", UserTypesEnum.Instructor);
-                Assert.Equal((int)UserTypesEnum.Admin, admin.UserType);
-                Assert.Equal("Администратор (перевод)", admin.FirstName);
-                Assert.Null(instructors.TryLogin("admin", "wrong", UserTypesEnum.Instructor));
-            }
-        }
-
-        [Fact]
-        public void Instructors_log_in_with_their_type_and_nicks_are_unique_ignoring_case_and_spaces()
-        {
-            using (var db = new UserDatabase())
-            {
-                var instructors = Create(db.UnitOfWork);
-                instructors.AddAdmin("admin", "secret");
                 var petrov = new Instructor { Id = Guid.NewGuid(), Nick = "petrov", Password = "1", UserType = (int)UserTypesEnum.Inspector };
                 instructors.Insert(petrov);
 
+                Assert.True(instructors.AdminExists());
+                Assert.Equal("UserType.Administrator", instructors.TryLogin("admin", "secret", UserTypesEnum.Instructor).FirstName);
+                Assert.Null(instructors.TryLogin("admin", "wrong", UserTypesEnum.Instructor));
                 Assert.Same(petrov, instructors.TryLogin("petrov", "1", UserTypesEnum.Inspector));
                 Assert.Null(instructors.TryLogin("petrov", "1", UserTypesEnum.Instructor));
                 Assert.True(instructors.UserExists(" PETROV ", Guid.NewGuid()));
                 Assert.False(instructors.UserExists("petrov", petrov.Id));
                 Assert.Equal(new[] { "petrov" }, instructors.GetInstructorsList().Select(i => i.Nick));
-
                 instructors.Delete(petrov);
                 Assert.Empty(instructors.GetInstructorsList());
             }
@@ -62,27 +52,15 @@ namespace Tests.Infrastructure
             using (var db = new UserDatabase())
             {
                 var instructors = Create(db.UnitOfWork);
-                var ticketId = Guid.NewGuid();
-                var link = new InstructorTicket { Id = Guid.NewGuid(), InstructorId = Guid.NewGuid(), TicketId = ticketId, TicketCategoryId = Guid.NewGuid() };
+                var link = new InstructorTicket { Id = Guid.NewGuid(), TicketId = Guid.NewGuid(), TicketCategoryId = Guid.NewGuid() };
                 instructors.UpsertInstructorTicket(link);
                 var category = Guid.NewGuid();
-                instructors.UpsertInstructorTicket(new InstructorTicket { Id = link.Id, InstructorId = link.InstructorId, TicketId = ticketId, TicketCategoryId = category });
+                instructors.UpsertInstructorTicket(new InstructorTicket { Id = link.Id, TicketId = link.TicketId, TicketCategoryId = category });
 
-                Assert.Equal(category, instructors.GetInstructorTicketByTicketId(ticketId).TicketCategoryId);
+                Assert.Equal(category, instructors.GetInstructorTicketByTicketId(link.TicketId).TicketCategoryId);
                 instructors.DeleteInstructorTicket(link);
-                Assert.Null(instructors.GetInstructorTicketByTicketId(ticketId));
+                Assert.Null(instructors.GetInstructorTicketByTicketId(link.TicketId));
             }
-        }
-
-        private sealed class Localization : ILocalizationService
-        {
-            public string GetValueOrDefault(string key, string defaultValue) => defaultValue + " (перевод)";
-        }
-
-        // TicketService (нужен только GetActiveUserTicketsByInstructor) требует каталогизатор и в сборку пока не входит
-        private sealed class NoTickets : IFactory<ITicketService>
-        {
-            public ITicketService Create() => throw new NotSupportedException();
         }
     }
 }
