@@ -43,7 +43,7 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
             return SelectAllFromUserDatabase()
                 .Where(item => item.TicketId == ticketId)
                 .Select(item => item.OriginalNum)
-                .Select(x => x.GetValueOrDefault())
+                .Select(x => x ?? 0)
                 .ToList();
         }
 
