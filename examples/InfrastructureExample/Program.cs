@@ -31,7 +31,9 @@ namespace InfrastructureExample
             SqlDatabaseCreator.Current = new SQLiteDatabaseCreator();
             SqlDatabaseConnectionFactory.Current = new SQLiteConnectionFactory();
 
-            // Фабрика соединений для других файлов здесь не нужна: единица работы открывает базу по строке соединения
+            // Фабрика соединений для других файлов здесь не нужна: единица работы открывает базу по строке соединения.
+            // Enlist=False: в TransactionScope единицы работы соединение включает сам EF при сохранении; иначе новое соединение,
+            // которое RollbackTransaction открывает ещё внутри TransactionScope, ждёт блокировку первого ("database is locked")
             var unitOfWorkFactory = new UnitOfWorkFactory<SQLiteConnection>($"Data Source={path};Enlist=False", null);
             Console.WriteLine($"User database: {path}");
 
@@ -140,21 +142,24 @@ namespace InfrastructureExample
                 Console.WriteLine($"  version {versions.DatabaseVersion}, content {versions.ContentVersion} (no call)");
 
                 Console.WriteLine("== Unit of work");
+                Console.WriteLine("StartTransaction, Insert(\"Автошкола\", saveAutomatically: false), CommitTransaction");
                 unitOfWork.StartTransaction();
                 school.Insert(new School { Id = Guid.NewGuid(), Name = "Автошкола" }, false);
                 unitOfWork.CommitTransaction();
+                Console.WriteLine("StartTransaction, Insert(\"Несохранённая\", saveAutomatically: false), RollbackTransaction");
                 unitOfWork.StartTransaction();
-                school.Insert(new School { Id = Guid.NewGuid(), Name = "Отменённая" }, false);
+                school.Insert(new School { Id = Guid.NewGuid(), Name = "Несохранённая" }, false);
                 unitOfWork.RollbackTransaction();
+                Console.WriteLine("StartTransaction, Insert(\"Сохранённая\", saveAutomatically: true), RollbackTransaction");
                 unitOfWork.StartTransaction();
-                school.Insert(new School { Id = Guid.NewGuid(), Name = "SavedThenRolledBack" }, true);
+                school.Insert(new School { Id = Guid.NewGuid(), Name = "Сохранённая" });
                 unitOfWork.RollbackTransaction();
             }
 
             using (var unitOfWork = unitOfWorkFactory.Create())
             {
                 var names = new SchoolRepository(unitOfWork).SelectAllFromUserDatabase().Select(s => s.Name).ToList();
-                Console.WriteLine($"New unit of work sees schools: {string.Join(", ", names.Select(n => n ?? "(GetSchoolInfo)"))}");
+                Console.WriteLine($"A new unit of work sees schools: {string.Join(", ", names.Select(n => n ?? "(the one of GetSchoolInfo)"))}");
             }
 
             return 0;
