@@ -1,0 +1,13 @@
+namespace NetExamClient.NetExamSrvClient
+{
+    /// <summary>
+    /// Состояние станции
+    /// </summary>
+    public enum ClientTestiongStatus
+    {
+        None,
+        Learning,
+        Testing,
+        Finished
+    }
+}
