@@ -3,10 +3,12 @@
 // SQL строит провайдер EF4 из System.Data.SQLite.Linq 1.0.115.5, а команды выполняются на SqlCeConnection.
 // Манифест строится здесь: System.Data.SQLite.Linq разбирает маркер через SQLiteConnection.ParseConnectionString(string, bool, bool),
 // которого нет в System.Data.SQLite 2.0.4.
+extern alias ef4;
 using System.Collections.Generic;
 using System.Data.Common;
-using System.Data.Common.CommandTrees;
 using System.Data.SQLite;
+using ef4::System.Data.Common;
+using ef4::System.Data.Common.CommandTrees;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Xml;
@@ -79,14 +81,7 @@ namespace System.Data.SqlServerCe
                 _prototype = prototype;
             }
 
-            public override DbCommand CreateCommand()
-            {
-                var command = new SqlCeCommand { CommandText = _prototype.CommandText, CommandType = _prototype.CommandType };
-                foreach (ICloneable parameter in _prototype.Parameters)
-                    command.Parameters.Add(parameter.Clone());
-
-                return command;
-            }
+            public override DbCommand CreateCommand() => new SqlCeCommand((SQLiteCommand)((ICloneable)_prototype).Clone());
         }
     }
 }

@@ -1,19 +1,12 @@
-// Заглушка (stand-in) SQL Server Compact: фабрика провайдера ADO.NET "System.Data.SqlServerCe.4.0"
-// (регистрируется в App.config, system.data/DbProviderFactories). Её соединения - SqlCeConnection,
-// а как IServiceProvider она отдаёт провайдер Entity Framework 4 (SqlCeEntityProviderServices).
+// Заглушка (stand-in) SQL Server Compact: фабрика провайдера ADO.NET с инвариантным именем System.Data.SqlServerCe.4.0
 using System.Data.Common;
+using System.Data.SQLite;
 
 namespace System.Data.SqlServerCe
 {
-    public sealed class SqlCeProviderFactory : DbProviderFactory, IServiceProvider
+    public sealed partial class SqlCeProviderFactory : DbProviderFactory
     {
         public static readonly SqlCeProviderFactory Instance = new SqlCeProviderFactory();
-
-        static SqlCeProviderFactory()
-        {
-            // схемы EDM для EF4 под Mono: фабрику получает EntityConnection до чтения метаданных
-            EdmSchemaResources.Install();
-        }
 
         private SqlCeProviderFactory()
         {
@@ -23,6 +16,6 @@ namespace System.Data.SqlServerCe
 
         public override DbCommand CreateCommand() => new SqlCeCommand();
 
-        public object GetService(Type serviceType) => serviceType == typeof(DbProviderServices) ? SqlCeEntityProviderServices.Instance : null;
+        public override DbParameter CreateParameter() => new SQLiteParameter();
     }
 }

@@ -31,6 +31,22 @@ namespace Tests.Migrator
             Assert.True(File.Exists(sdf));
         }
 
+        [Fact]
+        public void PatchBranchesConvertsDatabaseOfFolderAndDeletesSource()
+        {
+            // исходы патча без database.sdf и с готовой database.sqlite3 - общие с режимом patch (MigratorDataModesTests)
+            var folder = MigratorRun.NewTempFolder();
+            B.Create(Path.Combine(folder, "database.sdf"));
+
+            var (exitCode, output) = MigratorRun.Run("--mode", "patch-b", "--show-log", "--delete-source", folder);
+
+            Assert.Equal(0, exitCode);
+            Assert.Contains("Производим миграцию базы при обновлении приложения", output);
+            Assert.DoesNotContain("Ошибка", output);
+            AssertConverted(Path.Combine(folder, "database.sqlite3"));
+            Assert.False(File.Exists(Path.Combine(folder, "database.sdf")));
+        }
+
         private static void AssertConverted(string file)
         {
             SqlDatabaseCreator.Current = new SQLiteDatabaseCreator();

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Configuration;
 using System.Data.Objects;
 using System.IO;
 using System.Linq;
@@ -30,6 +31,9 @@ namespace Tests.Migrator
                 Assert.Equal("AB", context.Groups.Single().TicketCategories.name);
                 Assert.Equal(BranchesDatabase.ExamStudent, context.Questions.Single(q => q.id == BranchesDatabase.Question).ExamStudents.Single().id);
             }
+
+            // EF4 загрузил System.Web, но .config теста по-прежнему читается (см. ApplicationConfiguration в заглушке)
+            Assert.NotNull(ConfigurationManager.GetSection("entityFramework"));
         }
     }
 }
