@@ -1,0 +1,31 @@
+using System;
+using System.Data;
+
+namespace RalviDor.DB
+{
+    public partial class DatabaseDataSet
+    {
+        /// <summary>
+        /// Таблица Images
+        /// </summary>
+        public class ImagesDataTable : TypedTableBase<ImagesRow>
+        {
+            public ImagesDataTable()
+            {
+                TableName = "Images";
+                Columns.Add("id", typeof(Guid));
+                Columns.Add("bigImage", typeof(byte[]));
+                Columns.Add("smallImage", typeof(byte[]));
+                Columns.Add("name", typeof(string));
+                Columns.Add("categoryId", typeof(Guid));
+                Columns.Add("IsUserOwner", typeof(bool));
+            }
+
+            protected override DataTable CreateInstance() => new ImagesDataTable();
+
+            protected override Type GetRowType() => typeof(ImagesRow);
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new ImagesRow(builder);
+        }
+    }
+}
