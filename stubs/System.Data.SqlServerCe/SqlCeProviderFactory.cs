@@ -2,10 +2,11 @@
 // (регистрируется в App.config, system.data/DbProviderFactories). Её соединения - SqlCeConnection,
 // а как IServiceProvider она отдаёт провайдер Entity Framework 4 (SqlCeEntityProviderServices).
 using System.Data.Common;
+using System.Data.SQLite;
 
 namespace System.Data.SqlServerCe
 {
-    public sealed class SqlCeProviderFactory : DbProviderFactory, IServiceProvider
+    public sealed partial class SqlCeProviderFactory : DbProviderFactory, IServiceProvider
     {
         public static readonly SqlCeProviderFactory Instance = new SqlCeProviderFactory();
 
@@ -22,6 +23,8 @@ namespace System.Data.SqlServerCe
         public override DbConnection CreateConnection() => new SqlCeConnection();
 
         public override DbCommand CreateCommand() => new SqlCeCommand();
+
+        public override DbParameter CreateParameter() => new SQLiteParameter();
 
         public object GetService(Type serviceType) => serviceType == typeof(DbProviderServices) ? SqlCeEntityProviderServices.Instance : null;
     }
