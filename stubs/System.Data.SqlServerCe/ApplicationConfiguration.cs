@@ -22,15 +22,20 @@ namespace System.Data.SqlServerCe
             RuntimeHelpers.RunClassConstructor(typeof(ConfigurationManager).TypeHandle);
             var original = configSystem.GetValue(null);
 
-            AppDomain.CurrentDomain.AssemblyLoad += (sender, args) =>
+            void Restore(Assembly assembly)
             {
-                var httpRuntime = args.LoadedAssembly.GetName().Name == "System.Web" ? args.LoadedAssembly.GetType("System.Web.HttpRuntime") : null;
+                var httpRuntime = assembly.GetName().Name == "System.Web" ? assembly.GetType("System.Web.HttpRuntime") : null;
                 if (httpRuntime == null)
                     return;
 
                 RuntimeHelpers.RunClassConstructor(httpRuntime.TypeHandle);
                 configSystem.SetValue(null, original);
-            };
+            }
+
+            AppDomain.CurrentDomain.AssemblyLoad += (sender, args) => Restore(args.LoadedAssembly);
+            // System.Web мог быть загружен раньше (его загружает, например, WCF)
+            foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+                Restore(assembly);
         }
     }
 }

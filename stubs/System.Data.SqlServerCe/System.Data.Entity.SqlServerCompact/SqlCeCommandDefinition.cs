@@ -1,6 +1,6 @@
 // Заглушка (stand-in) провайдера EF6 для SQL Server Compact 4.0: определение команды, которое строит провайдер EF6 для SQLite,
 // выдаёт команды SqlCeCommand (EF назначает им SqlCeConnection)
-using System.Data.Common;
+using DbCommand = System.Data.Common.DbCommand;
 using System.Data.Entity.Core.Common;
 using System.Data.SQLite;
 using System.Data.SqlServerCe;

@@ -2,7 +2,7 @@
 // System.Data.Entity.SqlServerCompact.SqlCeProviderServices) для инвариантного имени System.Data.SqlServerCe.4.0.
 // Файл .sdf - база SQLite, поэтому манифест и SQL строит провайдер EF6 для SQLite (System.Data.SQLite.EF6.Glue)
 // по соединению SQLite внутри SqlCeConnection, а команды выполняются как SqlCeCommand.
-using System.Data.Common;
+using DbConnection = System.Data.Common.DbConnection;
 using System.Data.Entity.Core.Common;
 using System.Data.Entity.Core.Common.CommandTrees;
 using System.Data.SQLite.EF6.Glue;
