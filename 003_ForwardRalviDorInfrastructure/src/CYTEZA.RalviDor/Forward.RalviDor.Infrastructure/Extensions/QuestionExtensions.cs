@@ -4,7 +4,7 @@ using Data = Forward.Utilities.Catalogizer.Data;
 
 namespace Forward.NetExam.Infrastructure.Extensions {
     public static class QuestionExtensions {
-        public static Question ToDomainQuestion(this Data.Question question, int ordinalNum, Ticket ticket = null) {
+        public static Question ToDomainQuestion(this Utilities.Catalogizer.Data.Question question, int ordinalNum, Ticket ticket = null) {
             var domainQuestion = new Question {
                 Id = question.StableId,
                 Ticket = ticket,

@@ -6,15 +6,15 @@ using WorkWithAggregate = Forward.Utilities.Catalogizer.Data.Aggregate;
 
 namespace Forward.NetExam.Infrastructure.Extensions {
     public static class TicketExtensions {
-        public static Ticket ToDomainTicketWithQuestions( this Data.Ticket ticket, Utilities.Catalogizer.SelfPropelled.Catalogizer.MultiDatabaseReadOnlyCatalogizer.ISelfPropelledMultiDatabaseReadOnlyCatalogizer catalogizer, System.Guid testTypeId ) {
-            IReadOnlyList<Data.Question> questions = catalogizer.GetQuestionListFromTicketBySectionIdAsync(testTypeId, ticket.Id, null).GetAwaiter().GetResult();
+        public static Ticket ToDomainTicketWithQuestions( this Utilities.Catalogizer.Data.Ticket ticket, Utilities.Catalogizer.SelfPropelled.Catalogizer.MultiDatabaseReadOnlyCatalogizer.ISelfPropelledMultiDatabaseReadOnlyCatalogizer catalogizer, System.Guid testTypeId ) {
+            IReadOnlyList<Utilities.Catalogizer.Data.Question> questions = catalogizer.GetQuestionListFromTicketBySectionIdAsync(testTypeId, ticket.Id, null).GetAwaiter().GetResult();
             var domainTicket = ticket.ToDomainTicketWithoutQuestions( testTypeId );
 
             domainTicket.Questions = questions.Select( ( q, i ) => q.ToDomainQuestion( i, domainTicket ) ).ToList();
             return domainTicket;
         }
 
-        public static Ticket ToDomainTicketWithoutQuestions( this Data.Ticket ticket, System.Guid testTypeId ) {
+        public static Ticket ToDomainTicketWithoutQuestions( this Utilities.Catalogizer.Data.Ticket ticket, System.Guid testTypeId ) {
             return new Ticket {
                 Id = ticket.Id,
                 IsArchive = false,

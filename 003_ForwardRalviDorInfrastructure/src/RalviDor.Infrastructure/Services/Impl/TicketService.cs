@@ -11,6 +11,7 @@ using Forward.Utilities.Catalogizer.SelfPropelled.Catalogizer.MultiDatabaseReadO
 using Forward.Utilities.Catalogizer.SelfPropelled.Models;
 using Forward.Utilities.Catalogizer.SelfPropelled.Services.ImageLoaderService;
 using ZLinq;
+using Ticket = Forward.NetExam.Infrastructure.Entities.Ticket;
 
 namespace Forward.NetExam.Infrastructure.Services.Impl;
 

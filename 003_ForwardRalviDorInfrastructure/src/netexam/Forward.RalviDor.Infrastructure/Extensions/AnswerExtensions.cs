@@ -4,7 +4,7 @@ using Data = Forward.Utilities.Catalogizer.Data;
 
 namespace Forward.NetExam.Infrastructure.Extensions {
     public static class AnswerExtensions {
-        public static Answer ToDomainAnswer(this Data.Answer answer, Guid questionId, int ordinalNum) {
+        public static Answer ToDomainAnswer(this Utilities.Catalogizer.Data.Answer answer, Guid questionId, int ordinalNum) {
             return new Answer {
                 Text = answer.Text,
                 QuestionId = questionId,

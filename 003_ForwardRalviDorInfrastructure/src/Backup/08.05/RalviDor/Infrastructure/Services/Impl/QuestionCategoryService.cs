@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Forward.NetExam.Articles;
 using Forward.NetExam.Infrastructure.Common;
 using Forward.NetExam.Infrastructure.Entities;
 using Forward.NetExam.Infrastructure.Extensions;

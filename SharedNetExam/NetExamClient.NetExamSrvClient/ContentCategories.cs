@@ -1,0 +1,11 @@
+namespace NetExamClient.NetExamSrvClient
+{
+    /// <summary>
+    /// Категория контента: официальный или пользовательский
+    /// </summary>
+    public enum ContentCategories
+    {
+        Official,
+        User
+    }
+}
