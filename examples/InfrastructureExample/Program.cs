@@ -17,7 +17,8 @@ namespace InfrastructureExample
     /// <summary>
     /// Часть приложения, которая работает с пользовательской базой: создаёт базу SQLite, собирает вручную
     /// единицу работы, репозитории и сервисы и пользуется ими.
-    /// Запуск: mono InfrastructureExample.exe [файл базы]
+    /// Официальный контент (OfficialContent) читается из баз каталога LiteDB, которые пример пишет во временную папку.
+    /// Запуск: mono InfrastructureExample.exe [файл базы] [папка баз каталога]
     /// </summary>
     internal static class Program
     {
@@ -35,16 +36,16 @@ namespace InfrastructureExample
             // Enlist=False: в TransactionScope единицы работы соединение включает сам EF при сохранении; иначе новое соединение,
             // которое RollbackTransaction открывает ещё внутри TransactionScope, ждёт блокировку первого ("database is locked")
             var unitOfWorkFactory = new UnitOfWorkFactory<SQLiteConnection>($"Data Source={path};Enlist=False", null);
+            var contentFolder = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "infrastructure-example-content");
             Console.WriteLine($"User database: {path}");
 
             using (var unitOfWork = unitOfWorkFactory.Create())
             {
-                // Сервисы билетов, вопросов и картинок требуют каталогизатор официального контента (в эту сборку не входит):
-                // TestResultService получает их как null и обращается к ним только при удалении архивных результатов
+                // TestResultService получает сервисы вопросов и билетов как null: он обращается к ним только при удалении архивных результатов
                 var testResults = new TestResultService(new TestResultRepository(unitOfWork), unitOfWork, null, null);
                 var students = new StudentService(new StudentRepository(unitOfWork), unitOfWork, testResults);
                 var instructors = new InstructorService(new InstructorRepository(unitOfWork), new InstructorTicketsRepository(unitOfWork),
-                    unitOfWork, new Factory<ITicketService>(() => throw new NotSupportedException("TicketService требует каталогизатор")),
+                    unitOfWork, new Factory<ITicketService>(() => throw new NotSupportedException("TicketService здесь не нужен")),
                     new DefaultLocalizationService());
                 var links = new InstructorsToGroupsLinkService(new InstructorsToGroupsLinkRepository(unitOfWork), unitOfWork);
                 var groups = new GroupService(new GroupRepository(unitOfWork), unitOfWork, students, instructors, links);
@@ -84,7 +85,7 @@ namespace InfrastructureExample
                                   + string.Join(", ", groups.SelectActiveGroupsWithStudents(instructor).ToList().Select(g => $"{g.Name} ({g.Students.Count} students)")));
                 Console.WriteLine($"GetGroupByStudentId(Иванов): {groups.GetGroupByStudentId(student1.Id).Name}; doc organizations: {string.Join(", ", students.GetDocumentOrganizationsList())}");
 
-                Console.WriteLine("== User ticket, question, answers (through repositories; TicketService/QuestionService need the catalogizer)");
+                Console.WriteLine("== User ticket, question, answers (through repositories)");
                 var ticket = new Ticket { Id = Guid.NewGuid(), Name = "Билет инструктора", TestKind = 1 };
                 tickets.Insert(ticket);
                 var question = new Question { Id = Guid.NewGuid(), Text = "Что означает знак?", TicketId = ticket.Id, OriginalNum = 1 };
@@ -121,6 +122,9 @@ namespace InfrastructureExample
                 groups.DeleteSafe(group);
                 Console.WriteLine($"After DeleteSafe: groups {groups.SelectAllFromUserDatabase().Count()}, students {students.GetStudents().Count()}, "
                                   + $"links {links.SelectAllFromUserDatabase().Count()}, test results {testResults.SelectAllFromUserDatabase().Count()}");
+
+                UserContent.Run(unitOfWork);
+                OfficialContent.Run(unitOfWork, contentFolder);
 
                 Console.WriteLine("== School");
                 var info = school.GetSchoolInfo();

@@ -1,14 +1,12 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Forward.NetExam.Infrastructure.DatabasePathService.Abstractions;
+using Forward.NetExam.Infrastructure;
+using Forward.NetExam.Infrastructure.DatabasePathService.Implementations;
 using Forward.Utilities.Catalogizer.Data;
 using Forward.Utilities.Catalogizer.Data.Catalog;
 using Forward.Utilities.Catalogizer.LiteDB.SelfPropelled.Repository;
 using Forward.Utilities.Catalogizer.SelfPropelled.Catalogizer.MultiDatabaseReadOnlyCatalogizer;
-using Forward.Utilities.Catalogizer.SelfPropelled.Models;
-using Forward.Utilities.Catalogizer.SelfPropelled.Repository;
 using Forward.Utilities.Catalogizer.SelfPropelled.Services.ImageLoaderService;
 using LiteDB;
 
@@ -40,14 +38,10 @@ namespace Tests.Catalogizer
                 new[] { Question(Q1, "Общий вопрос", null) },
                 new CatalogImageInfo[0]);
 
-            var paths = new PathService(Folder, new Dictionary<EDatabaseKey, string>
-            {
-                { EDatabaseKey.Railway, "C_SelfPropelled.db" },
-                { EDatabaseKey.Drivers, "D_SelfPropelled.db" },
-                { EDatabaseKey.Shared, "Shared_SelfPropelled.db" },
-            });
+            // Редакция "Трактор": базы C (Railway), D (Drivers) и общая
+            var paths = new TractorDatabasePathService(Folder);
             var imageInfos = new LiteDbCatalogRepositoryProxy<CatalogImageInfo>(paths);
-            Catalogizer = new ReadOnlyCatalogizer(new LiteDbCatalogRepositoryProxy<CatalogGroup>(paths), new LiteDbCatalogRepositoryProxy<CatalogLeafGroup>(paths),
+            Catalogizer = new SelfPropelledReadOnlyCatalogizer(new LiteDbCatalogRepositoryProxy<CatalogGroup>(paths), new LiteDbCatalogRepositoryProxy<CatalogLeafGroup>(paths),
                 new LiteDbCatalogRepositoryProxy<CatalogQuestion>(paths), imageInfos);
             ImageLoader = new ImageLoaderService(imageInfos);
         }
@@ -76,26 +70,5 @@ namespace Tests.Catalogizer
 
         private static CatalogImageInfo ImageInfo(Guid image, Guid section, EImageSize size, params byte[] data) =>
             new CatalogImageInfo { Id = Guid.NewGuid(), ImageId = image, GroupId = section, Size = size, Data = data };
-
-        private sealed class ReadOnlyCatalogizer : SelfPropelledMultiDatabaseReadOnlyCatalogizerBase
-        {
-            public ReadOnlyCatalogizer(ICatalogRepositoryProxy<CatalogGroup> groups, ICatalogRepositoryProxy<CatalogLeafGroup> leafGroups,
-                ICatalogRepositoryProxy<CatalogQuestion> questions, ICatalogRepositoryProxy<CatalogImageInfo> imageInfos)
-                : base(groups, leafGroups, questions, imageInfos)
-            {
-            }
-        }
-
-        private sealed class PathService : IDatabasePathCollectionService
-        {
-            private readonly string _folder;
-            private readonly IDictionary<EDatabaseKey, string> _files;
-
-            public PathService(string folder, IDictionary<EDatabaseKey, string> files) { _folder = folder; _files = files; }
-
-            public string GetDataBasePath(EDatabaseKey databaseKey) => Path.Combine(_folder, _files[databaseKey]);
-
-            public IDictionary<EDatabaseKey, string> GetDataBasePathList() => _files;
-        }
     }
 }
