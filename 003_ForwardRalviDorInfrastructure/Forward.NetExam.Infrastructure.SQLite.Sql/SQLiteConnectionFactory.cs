@@ -1,7 +1,6 @@
 using System.Data.Common;
 using System.Data.Entity.Infrastructure;
 using System.Data.SQLite;
-using Forward.NetExam.Shared.Helpers;
 
 namespace Forward.NetExam.Infrastructure.SQLite.Sql
 {
@@ -10,11 +9,6 @@ namespace Forward.NetExam.Infrastructure.SQLite.Sql
     /// </summary>
     public class SQLiteConnectionFactory : IDbConnectionFactory
     {
-        public SQLiteConnectionFactory()
-        {
-            SQLiteFunctionsHelper.Install();
-        }
-
         public DbConnection CreateConnection(string nameOrConnectionString)
             => new SQLiteConnection(nameOrConnectionString);
     }

@@ -1,6 +1,8 @@
 // Заглушка (stand-in). System.Data.SQLite.EF6 1.0.115.5 строит манифест провайдера через
 // SQLiteConnection.ParseConnectionString(string, bool, bool), которого нет в System.Data.SQLite 2.0.4.
 // Этот класс строит тот же манифест сам и во всём остальном передаёт работу провайдеру System.Data.SQLite.EF6.
+using System.Collections.Generic;
+using System.Linq;
 using System.Data.Common;
 using System.Data.Entity.Core.Common;
 using System.Data.Entity.Core.Common.CommandTrees;
@@ -27,10 +29,10 @@ namespace System.Data.SQLite.EF6.Glue
         }
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
-            => (DbCommandDefinition)Call(InnerType.GetMethod("CreateDbCommandDefinition", AnyInstance, null, new[] { typeof(DbProviderManifest), typeof(DbCommandTree) }, null), Inner, providerManifest, commandTree);
+            => Inner.CreateCommandDefinition(providerManifest, commandTree);
 
         protected override string GetDbProviderManifestToken(DbConnection connection)
-            => (string)Call(InnerType.GetMethod("GetDbProviderManifestToken", AnyInstance, null, new[] { typeof(DbConnection) }, null), Inner, connection);
+            => Inner.GetProviderManifestToken(connection);
 
         protected override DbProviderManifest GetDbProviderManifest(string manifestToken)
         {
@@ -41,14 +43,13 @@ namespace System.Data.SQLite.EF6.Glue
                 .GetConstructor(AnyInstance, null, new[] { typeof(XmlReader) }, null)
                 .Invoke(manifest, new object[] { xml });
 
-            var options = Call(typeof(SQLiteConnection).GetMethod("ParseConnectionString", AnyStatic, null,
+            var options = (SortedList<string, string>)Call(typeof(SQLiteConnection).GetMethod("ParseConnectionString", AnyStatic, null,
                 new[] { typeof(string), typeof(bool), typeof(bool), typeof(bool) }, null), null, manifestToken, false, true, false);
             Call(ManifestType.GetMethod("SetFromOptions", AnyInstance), manifest, options);
 
             // Guid-параметры должны совпадать с тем, как соединение хранит Guid: по умолчанию BinaryGUID=True
-            var binaryGuid = new DbConnectionStringBuilder { ConnectionString = manifestToken ?? string.Empty }
-                .TryGetValue("BinaryGUID", out var value) ? Convert.ToBoolean(value) : true;
-            ManifestType.GetField("_binaryGuid", AnyInstance).SetValue(manifest, binaryGuid);
+            if (!options.Keys.Any(key => string.Equals(key, "BinaryGUID", StringComparison.OrdinalIgnoreCase)))
+                ManifestType.GetField("_binaryGuid", AnyInstance).SetValue(manifest, true);
 
             return (DbProviderManifest)manifest;
         }

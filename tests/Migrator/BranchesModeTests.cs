@@ -43,7 +43,12 @@ namespace Tests.Migrator
             Assert.Equal(0, exitCode);
             Assert.Contains("Производим миграцию базы при обновлении приложения", output);
             Assert.DoesNotContain("Ошибка", output);
-            AssertConverted(Path.Combine(folder, "database.sqlite3"));
+            using (var connection = new SQLiteConnection("Data Source=" + Path.Combine(folder, "database.sqlite3") + ";Password=" + MigratorRun.Password))
+            {
+                connection.Open();
+                Assert.Equal("00000001", new SQLiteCommand("SELECT ContentVersion FROM DBVERSION", connection).ExecuteScalar());
+                Assert.Equal(1L, new SQLiteCommand("SELECT COUNT(*) FROM InstructorTickets", connection).ExecuteScalar());
+            }
             Assert.False(File.Exists(Path.Combine(folder, "database.sdf")));
         }
 

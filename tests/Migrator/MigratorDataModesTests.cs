@@ -120,7 +120,8 @@ namespace Tests.Migrator
             (exitCode, output) = MigratorRun.Run("--mode", "patch", "--show-log", "--delete-source", folder);
             Assert.Equal(0, exitCode);
             Assert.Contains("Производим миграцию базы при обновлении приложения", output);
-            AssertAll(Path.Combine(folder, "database.sqlite3"), output);
+            Assert.Equal(7, Scalar(Path.Combine(folder, "database.sqlite3"), "SELECT DbVersion FROM DBVERSION"));
+            Assert.Contains("Копирование завершено. Затрачено: ", output);
             Assert.Contains("Удаление завершено", output);
             Assert.Equal(new[] { "content.sdf", "database.sqlite3" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
         }

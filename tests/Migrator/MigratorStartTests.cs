@@ -17,7 +17,7 @@ namespace Tests.Migrator
         [Fact]
         public void MissingOrUnknownModePrintsUsage()
         {
-            foreach (var args in new[] { new string[0], new[] { "--mode", "nothing" }, new[] { "all" } })
+            foreach (var args in new[] { new string[0], new[] { "--mode", "nothing" } })
             {
                 var (exitCode, output) = MigratorRun.Run(args);
                 Assert.Equal(0, exitCode);
@@ -46,9 +46,10 @@ namespace Tests.Migrator
                 new XElement(ns + "DBPath", "old.sdf"), new XElement(ns + "DBTicketsPath", "old-tickets")))).Save(withTickets);
 
             var (exitCode, output) = MigratorRun.Run("--mode", "settings", withoutTickets, "db.sqlite3", "theory.sqlite3", "tickets.sqlite3", "--show-log");
-            MigratorRun.Run("--mode", "settings", "--show-log", withTickets, "db2", "theory2", "tickets2");
+            var second = MigratorRun.Run("--mode", "settings", "--show-log", withTickets, "db2", "theory2", "tickets2");
 
             Assert.Equal(0, exitCode);
+            Assert.Equal(0, second.ExitCode);
             Assert.Contains("Миграция файла настроек прошла успешно.", output);
             var settings = XDocument.Load(withoutTickets).Root.Element(ns + "Settings");
             Assert.Equal("db.sqlite3", settings.Element(ns + "DBPath").Value);

@@ -29,7 +29,6 @@ namespace Tests.Migrator
         [Fact]
         public void CreatesMissingTablesWithStoreTypesKeysAndIdentityAndLeavesExistingOnes()
         {
-            new SQLiteConnectionFactory();
             var file = Path.Combine(MigratorRun.NewTempFolder(), "creator.sqlite3");
             using (var connection = new SQLiteConnection("Data Source=" + file))
             {

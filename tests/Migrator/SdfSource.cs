@@ -40,7 +40,6 @@ namespace Tests.Migrator
         private static string NewFile(string name)
         {
             SqlDatabaseCreator.Current = new SQLiteDatabaseCreator();
-            new SQLiteConnectionFactory();
             var file = Path.Combine(MigratorRun.NewTempFolder(), name);
             File.WriteAllBytes(file, new byte[0]);
             return file;

@@ -8,7 +8,6 @@ namespace Forward.NetExam.Infrastructure.Common
 
     using global::Forward.NetExam.Infrastructure.Configurations;
     using Forward.NetExam.Infrastructure.Entities;
-    using Forward.NetExam.Shared.Helpers;
     using Forward.EF.Common;
     using Forward.Toolkit.Extensions;
     using global::Forward.NetExam.Infrastructure.Shared.Configurations;
