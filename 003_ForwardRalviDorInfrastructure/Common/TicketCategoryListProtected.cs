@@ -12,7 +12,7 @@ namespace Common
     /// </summary>
     public static class TicketCategoryListProtected
     {
-        public const string KeyPrefix = "TicketCategory:";
+        private const string KeyPrefix = "TicketCategory:";
 
         private static IReadOnlyDictionary<string, IReadOnlyList<string>> s_avaibleTicketCategories;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 
 namespace Forward.NetExam.Infrastructure.Common
 {
@@ -16,15 +15,6 @@ namespace Forward.NetExam.Infrastructure.Common
 		void MarkAsModified<TEntity, TKey>(TEntity entity) where TEntity : class, IEntity<TKey>;
 
 		void SaveChanges();
-
-		void SaveChangesAsync();
-
-		/// <summary>
-		/// Отбрасывает несохранённые изменения
-		/// </summary>
-		void RollbackChanges();
-
-		IDbConnection GetConnection();
 
 		void Disconnect();
 

@@ -19,7 +19,7 @@ namespace Forward.NetExam.Infrastructure.Common
 			_dbSet = unitOfWork.UserDatabase.GetDbSet<TEntity, TKey>();
 		}
 
-		protected IUnitOfWork UnitOfWork { get; }
+		private IUnitOfWork UnitOfWork { get; }
 
 		public virtual IQueryable<TEntity> SelectAllFromUserDatabase() => _dbSet;
 

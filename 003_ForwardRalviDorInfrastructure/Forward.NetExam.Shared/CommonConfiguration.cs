@@ -9,43 +9,19 @@ namespace Forward.NetExam.Shared
     /// </summary>
     public static class CommonConfiguration
     {
-        public const string ProductEditionKey = "ProductEdition";
+        private const string ProductEditionKey = "ProductEdition";
 
-        public const string HasOfficialContentKey = "HasOfficialContent";
+        private const string HasOfficialContentKey = "HasOfficialContent";
 
         /// <summary>
         /// Редакция продукта
         /// </summary>
-        public static ProductEdition ProductEdition
-        {
-            get
-            {
-                if (!Enum.TryParse(GetSetting(ProductEditionKey), false, out ProductEdition edition)
-                    || !Enum.IsDefined(typeof(ProductEdition), edition))
-                    throw new ConfigurationErrorsException($"Неизвестная редакция продукта в настройке {ProductEditionKey}: {GetSetting(ProductEditionKey)}");
-
-                return edition;
-            }
-        }
+        public static ProductEdition ProductEdition =>
+            (ProductEdition)Enum.Parse(typeof(ProductEdition), ConfigurationManager.AppSettings[ProductEditionKey]);
 
         /// <summary>
         /// Есть ли у продукта официальный контент (базы каталога)
         /// </summary>
-        public static bool HasOfficialContent
-        {
-            get
-            {
-                if (!bool.TryParse(GetSetting(HasOfficialContentKey), out var hasOfficialContent))
-                    throw new ConfigurationErrorsException($"Настройка {HasOfficialContentKey} должна быть true или false: {GetSetting(HasOfficialContentKey)}");
-
-                return hasOfficialContent;
-            }
-        }
-
-        private static string GetSetting(string key)
-        {
-            return ConfigurationManager.AppSettings[key]
-                   ?? throw new ConfigurationErrorsException($"В appSettings нет настройки {key}");
-        }
+        public static bool HasOfficialContent => bool.Parse(ConfigurationManager.AppSettings[HasOfficialContentKey]);
     }
 }

@@ -32,8 +32,6 @@ namespace InfrastructureExample
     {
         public static void Run(IUnitOfWork unitOfWork, string contentFolder)
         {
-            if (Directory.Exists(contentFolder))
-                Directory.Delete(contentFolder, true);
             Directory.CreateDirectory(contentFolder);
 
             Console.WriteLine($"== Official content (edition {CommonConfiguration.ProductEdition}, HasOfficialContent {CommonConfiguration.HasOfficialContent})");

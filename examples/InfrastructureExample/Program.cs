@@ -17,16 +17,17 @@ namespace InfrastructureExample
     /// <summary>
     /// Часть приложения, которая работает с пользовательской базой: создаёт базу SQLite, собирает вручную
     /// единицу работы, репозитории и сервисы и пользуется ими.
-    /// Официальный контент (OfficialContent) читается из баз каталога LiteDB, которые пример пишет во временную папку.
-    /// Запуск: mono InfrastructureExample.exe [файл базы] [папка баз каталога]
+    /// Официальный контент (OfficialContent) читается из баз каталога LiteDB, которые пример пишет рядом с базой.
+    /// Запуск: mono InfrastructureExample.exe; база и базы каталога - в новой папке infrastructure-example-... во временной папке
     /// </summary>
     internal static class Program
     {
-        private static int Main(string[] args)
+        private static int Main()
         {
-            var path = args.Length > 0 ? args[0] : Path.Combine(Path.GetTempPath(), "infrastructure-example.sqlite3");
-            if (File.Exists(path))
-                File.Delete(path);
+            var folder = Path.Combine(Path.GetTempPath(), $"infrastructure-example-{Guid.NewGuid():N}");
+            var path = Path.Combine(folder, "database.sqlite3");
+            var contentFolder = Path.Combine(folder, "content");
+            Directory.CreateDirectory(folder);
 
             // Таблицы создаются по модели EF при первом открытии Context
             SqlDatabaseCreator.Current = new SQLiteDatabaseCreator();
@@ -36,8 +37,8 @@ namespace InfrastructureExample
             // Enlist=False: в TransactionScope единицы работы соединение включает сам EF при сохранении; иначе новое соединение,
             // которое RollbackTransaction открывает ещё внутри TransactionScope, ждёт блокировку первого ("database is locked")
             var unitOfWorkFactory = new UnitOfWorkFactory<SQLiteConnection>($"Data Source={path};Enlist=False", null);
-            var contentFolder = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "infrastructure-example-content");
             Console.WriteLine($"User database: {path}");
+            Console.WriteLine($"Content databases: {contentFolder}");
 
             using (var unitOfWork = unitOfWorkFactory.Create())
             {
@@ -52,9 +53,6 @@ namespace InfrastructureExample
                 var school = new SchoolService(new SchoolRepository(unitOfWork), unitOfWork);
                 var examStudents = new ExamStudentService(new ExamStudentRepository(unitOfWork), unitOfWork);
                 var exams = new ExamService(new ExamRepository(unitOfWork), unitOfWork, new Factory<IExamStudentService>(() => examStudents));
-                var answers = new AnswerService(new AnswerRepository(unitOfWork), unitOfWork);
-                var tickets = new TicketRepository(unitOfWork);
-                var questions = new QuestionRepository(unitOfWork);
                 var versions = new DbVersionService(new DbVersionRepository(unitOfWork), unitOfWork,
                     new ExampleMigrationService(), new ConsoleNotificationTarget());
 
@@ -85,16 +83,10 @@ namespace InfrastructureExample
                                   + string.Join(", ", groups.SelectActiveGroupsWithStudents(instructor).ToList().Select(g => $"{g.Name} ({g.Students.Count} students)")));
                 Console.WriteLine($"GetGroupByStudentId(Иванов): {groups.GetGroupByStudentId(student1.Id).Name}; doc organizations: {string.Join(", ", students.GetDocumentOrganizationsList())}");
 
-                Console.WriteLine("== User ticket, question, answers (through repositories)");
-                var ticket = new Ticket { Id = Guid.NewGuid(), Name = "Билет инструктора", TestKind = 1 };
-                tickets.Insert(ticket);
-                var question = new Question { Id = Guid.NewGuid(), Text = "Что означает знак?", TicketId = ticket.Id, OriginalNum = 1 };
-                questions.Insert(question);
-                answers.Insert(new Answer { Id = Guid.NewGuid(), QuestionId = question.Id, OrdinalNumber = 1, Text = "Стоп", IsCorrect = true });
-                answers.Insert(new Answer { Id = Guid.NewGuid(), QuestionId = question.Id, OrdinalNumber = 2, Text = "Уступи дорогу" });
-                Console.WriteLine($"Ticket \"{ticket.Name}\": {questions.SelectAllFromUserDatabase().Count(q => q.TicketId == ticket.Id)} question(s), "
-                                  + $"{answers.SelectAllFromUserDatabase().Count(a => a.QuestionId == question.Id)} answer(s)");
+                // Билет пользователя (через TicketService) и его вопрос нужны дальше билету инструктора и результатам тестов
+                var (ticket, question) = UserContent.Run(unitOfWork);
 
+                Console.WriteLine("== Instructor ticket");
                 instructors.UpsertInstructorTicket(new InstructorTicket { Id = Guid.NewGuid(), InstructorId = instructor.Id, TicketId = ticket.Id, TicketCategoryId = Guid.NewGuid() });
                 Console.WriteLine($"Instructor ticket of petrov found by ticket id: {instructors.GetInstructorTicketByTicketId(ticket.Id)?.InstructorId == instructor.Id}");
 
@@ -112,8 +104,10 @@ namespace InfrastructureExample
 
                 Console.WriteLine("== Test results");
                 var testDay = DateTime.Today;
-                testResults.Insert(new TestResult { Id = Guid.NewGuid(), TicketId = ticket.Id, QuestionId = question.Id, StudentId = student1.Id, TestDt = testDay, IsRightAnswer = 1 });
-                testResults.Insert(new TestResult { Id = Guid.NewGuid(), TicketId = ticket.Id, QuestionId = question.Id, StudentId = student2.Id, TestDt = testDay });
+                // Без TicketId: билет UserContent уже в архиве, а результаты архивного билета DeleteSafe группы удалял бы
+                // через сервис билетов, которого у testResults здесь нет
+                testResults.Insert(new TestResult { Id = Guid.NewGuid(), QuestionId = question.Id, StudentId = student1.Id, TestDt = testDay, IsRightAnswer = 1 });
+                testResults.Insert(new TestResult { Id = Guid.NewGuid(), QuestionId = question.Id, StudentId = student2.Id, TestDt = testDay });
                 Console.WriteLine($"SelectByDate(today): {testResults.SelectByDate(testDay).Count}, SelectByGroupId: {testResults.SelectByGroupId(group.Id).Count()}, "
                                   + $"SelectByDateAndGroupAndStudent(Иванов): {testResults.SelectByDateAndGroupAndStudent(testDay, group, student1).Count}, "
                                   + $"StudentsCount(today): {testResults.StudentsCount(testDay)}, ExistsByGroupId: {testResults.ExistsByGroupId(group.Id)}");
@@ -123,7 +117,6 @@ namespace InfrastructureExample
                 Console.WriteLine($"After DeleteSafe: groups {groups.SelectAllFromUserDatabase().Count()}, students {students.GetStudents().Count()}, "
                                   + $"links {links.SelectAllFromUserDatabase().Count()}, test results {testResults.SelectAllFromUserDatabase().Count()}");
 
-                UserContent.Run(unitOfWork);
                 OfficialContent.Run(unitOfWork, contentFolder);
 
                 Console.WriteLine("== School");

@@ -11,11 +11,11 @@ namespace InfrastructureExample
     /// <summary>
     /// Пользовательские билеты, вопросы, ответы и картинки через TicketService, QuestionService, ImagesService.
     /// Их конструкторы принимают каталогизатор официального контента (Forward.Utilities.Catalogizer); пользовательские
-    /// вызовы к нему не обращаются, поэтому здесь он null.
+    /// вызовы к нему не обращаются, поэтому здесь он null. Отдаёт билет и его вопрос для следующих шагов примера.
     /// </summary>
     internal static class UserContent
     {
-        public static void Run(IUnitOfWork unitOfWork)
+        public static (Ticket Ticket, Question Question) Run(IUnitOfWork unitOfWork)
         {
             var student = new Student { Id = Guid.NewGuid(), Name = "Кузнецов" };
             new StudentRepository(unitOfWork).Insert(student);
@@ -56,6 +56,7 @@ namespace InfrastructureExample
             images.Insert(new Image { Id = Guid.NewGuid(), Name = "stop.png", IsUserOwner = true }, category.Id);
             new ImageMappingRepository(unitOfWork).Insert(new ImageMapping { SourceFileName = "old/stop.bmp", TargetFileName = "stop.png" });
             Console.WriteLine($"GetByName(old/stop.bmp) follows the mapping -> {images.GetByName("old/stop.bmp")?.Name}");
+            return (ticket, question);
         }
     }
 }

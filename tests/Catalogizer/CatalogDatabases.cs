@@ -13,8 +13,8 @@ using LiteDB;
 namespace Tests.Catalogizer
 {
     /// <summary>
-    /// Small content databases in a temp folder: D (section Cars: two tickets, one theme, an image),
-    /// Shared (shared section Rules and a copy of ticket 1 of Cars); C (Railway) is listed but has no file.
+    /// Небольшие базы каталога во временной папке: D (раздел Cars: два билета, тема, картинка),
+    /// общая (общий раздел Rules и копия билета 1 раздела Cars); база C (Railway) в списке есть, но файла у неё нет.
     /// </summary>
     public sealed class CatalogDatabases : IDisposable
     {

@@ -16,7 +16,7 @@ namespace Tests.Infrastructure
     {
         public string GetValueOrDefault(string key, string defaultValue) => key;
 
-        // TicketService (нужен только GetActiveUserTicketsByInstructor) требует каталогизатор и в сборку пока не входит
+        // Фабрика TicketService не нужна: проверяемые вызовы инструкторов к TicketService не обращаются
         public ITicketService Create() => throw new NotSupportedException();
 
         private InstructorService Create(IUnitOfWork unitOfWork)

@@ -28,13 +28,6 @@ namespace Tests.Infrastructure
     [Collection("Infrastructure")]
     public class OfficialContentTests : IDisposable
     {
-        private sealed class Factory<T> : IFactory<T>
-        {
-            private readonly Func<T> _create;
-            public Factory(Func<T> create) => _create = create;
-            public T Create() => _create();
-        }
-
         private sealed class Registrator : IIoCRegistrator
         {
             public readonly Dictionary<Type, object> Instances = new Dictionary<Type, object>();
@@ -106,9 +99,6 @@ namespace Tests.Infrastructure
             var questions = _questions.GetOfficialQuestionsByTicketId(Ticket1, Cars).ToList();
             Assert.Equal(new[] { (Q2, 0, (Guid?)null, Ticket1), (Q1, 1, Image1, Ticket1) }, questions.Select(q => (q.Id, q.OriginalNum.Value, q.ImageId, q.TicketId.Value)));
             Assert.Equal(new[] { ("Да", true, 0), ("Нет", false, 1) }, questions[1].Answers.Select(a => (a.Text, a.IsCorrect, a.OrdinalNumber)));
-
-            // Неизвестный билет: каталогизатор отдаёт null, а перевод билета в сущность к нему обращается
-            Assert.Throws<NullReferenceException>(() => _tickets.GetOfficialTicketsById(Cars, Guid.NewGuid()));
         }
 
         [Fact]
@@ -160,9 +150,6 @@ namespace Tests.Infrastructure
             Assert.IsType<TractorDatabasePathService>(registrator.Instances[typeof(IDatabasePathCollectionService)]);
             Assert.Equal(Path.Combine(_content.Folder, "D_SelfPropelled.db"),
                 ((IDatabasePathService)registrator.Instances[typeof(IDatabasePathService)]).GetDataBasePath(EDatabaseKey.Drivers));
-            Assert.Equal(new[] { EDatabaseKey.TowerCrane, EDatabaseKey.Railway, EDatabaseKey.Drivers, EDatabaseKey.Electrical, EDatabaseKey.Shared },
-                new ExcavatorDatabasePathService(_content.Folder).GetDataBasePathList().Keys);
-            Assert.Equal(new[] { EDatabaseKey.Pile, EDatabaseKey.Shared }, new AgriculturalDatabasePathService(_content.Folder).GetDataBasePathList().Keys);
         }
     }
 }

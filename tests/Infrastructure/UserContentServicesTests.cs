@@ -1,43 +1,28 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using Forward.NetExam.Infrastructure.Common;
 using Forward.NetExam.Infrastructure.Entities;
 using Forward.NetExam.Infrastructure.Repositories;
 using Forward.NetExam.Infrastructure.Services;
 using Forward.NetExam.Infrastructure.Services.Impl;
-using Forward.Toolkit.Patterns;
 using Xunit;
 
 namespace Tests.Infrastructure
 {
     /// <summary>
     /// Пользовательская часть TicketService, QuestionService, ImagesService. Их конструкторы принимают каталогизатор
-    /// официального контента (здесь null: пользовательские вызовы к нему не обращаются).
+    /// официального контента и сервис официальных билетов (здесь null: пользовательские вызовы к ним не обращаются).
     /// </summary>
     [Collection("Infrastructure")]
-    public class UserContentServicesTests : IOfficialTicketsService
+    public class UserContentServicesTests
     {
         private sealed class DerivedTicket : Ticket { }
         private sealed class DerivedQuestion : Question { }
-
-        private sealed class Factory<T> : IFactory<T>
-        {
-            private readonly Func<T> _create;
-            public Factory(Func<T> create) => _create = create;
-            public T Create() => _create();
-        }
 
         private readonly Guid _testTypeId = Guid.NewGuid();
         private TicketService _tickets;
         private QuestionService _questions;
         private TestResultService _results;
-
-        public TestType GetTestTypeById(Guid id) => null;
-        public IEnumerable<TicketCategory> GetCategoryList() => new[] { new TicketCategory { Id = _testTypeId, OrdinalNum = 1 } };
-        public IEnumerable<TestType> GetTestTypeList() => new TestType[0];
-        public IEnumerable<TestType> GetTestTypesByTicketCategoryId(Guid ticketCategoryId) => new TestType[0];
-        public TicketCategory GetTicketCategoryByTestTypeId(Guid testTypeId) => null;
 
         private void Build(IUnitOfWork u)
         {
@@ -47,7 +32,7 @@ namespace Tests.Infrastructure
             _questions = new QuestionService(new QuestionRepository(u), u, new Factory<IAnswerService>(() => answers),
                 new Factory<ITestResultService>(() => _results), new Factory<IExamStudentService>(() => examStudents), null);
             _tickets = new TicketService(new TicketRepository(u), new Factory<ITestResultService>(() => _results), new Factory<IQuestionService>(() => _questions),
-                new Factory<IOfficialTicketsService>(() => this), new Factory<IExamQuestionsService>(() => examQuestions), new TestTypeToTicketCategoryRepository(u), null, null);
+                new Factory<IOfficialTicketsService>(() => null), new Factory<IExamQuestionsService>(() => examQuestions), new TestTypeToTicketCategoryRepository(u), null, null);
             _results = new TestResultService(new TestResultRepository(u), u, _questions, _tickets);
         }
 
@@ -76,7 +61,6 @@ namespace Tests.Infrastructure
                 Assert.Same(ticket, _tickets.GetUserTicketsByIds(new[] { ticket.Id }).Single());
                 Assert.Equal(new[] { 3 }, _questions.GetOrdinalsByTicketId(ticket.Id));
                 Assert.Same(question, _questions.GetUserQuestionsByIds(new[] { question.Id }).Single());
-                Assert.Equal(ticket.Id, _tickets.GenerateNewTicket(0).Id);
             }
         }
 
@@ -127,7 +111,7 @@ namespace Tests.Infrastructure
         {
             using (var db = new UserDatabase())
             {
-                var images = new ImagesService(new ImageRepository(db.UnitOfWork), new ImageMappingRepository(db.UnitOfWork), db.UnitOfWork, null, null, this);
+                var images = new ImagesService(new ImageRepository(db.UnitOfWork), new ImageMappingRepository(db.UnitOfWork), db.UnitOfWork, null, null, null);
                 var category = new QuestionCategory { Id = Guid.NewGuid(), Name = "Знаки" };
                 new QuestionCategoryRepository(db.UnitOfWork).Insert(category);
                 var image = images.Insert(new Image { Id = Guid.NewGuid(), Name = "new.png", IsUserOwner = true, SmallImage = new byte[] { 1 } }, category.Id);

@@ -17,38 +17,36 @@ namespace Forward.Utilities.Catalogizer.SelfPropelled.Catalogizer.MultiDatabaseR
     /// </summary>
     public abstract class SelfPropelledMultiDatabaseReadOnlyCatalogizerBase : ISelfPropelledMultiDatabaseReadOnlyCatalogizer
     {
+        private readonly ICatalogRepositoryProxy<CatalogGroup> _groupRepository;
+        private readonly ICatalogRepositoryProxy<CatalogLeafGroup> _leafGroupRepository;
+        private readonly ICatalogRepositoryProxy<CatalogQuestion> _questionRepository;
+
+        /// <summary>
+        /// imageInfoReadOnlyRepository не хранится: картинки читает загрузчик картинок (ImageLoaderService)
+        /// </summary>
         protected SelfPropelledMultiDatabaseReadOnlyCatalogizerBase(
             ICatalogRepositoryProxy<CatalogGroup> groupReadOnlyRepository,
             ICatalogRepositoryProxy<CatalogLeafGroup> leafGroupReadOnlyRepository,
             ICatalogRepositoryProxy<CatalogQuestion> questionReadOnlyRepository,
             ICatalogRepositoryProxy<CatalogImageInfo> imageInfoReadOnlyRepository)
         {
-            GroupRepository = groupReadOnlyRepository;
-            LeafGroupRepository = leafGroupReadOnlyRepository;
-            QuestionRepository = questionReadOnlyRepository;
-            ImageInfoRepository = imageInfoReadOnlyRepository;
+            _groupRepository = groupReadOnlyRepository;
+            _leafGroupRepository = leafGroupReadOnlyRepository;
+            _questionRepository = questionReadOnlyRepository;
         }
-
-        protected ICatalogRepositoryProxy<CatalogGroup> GroupRepository { get; }
-
-        protected ICatalogRepositoryProxy<CatalogLeafGroup> LeafGroupRepository { get; }
-
-        protected ICatalogRepositoryProxy<CatalogQuestion> QuestionRepository { get; }
-
-        protected ICatalogRepositoryProxy<CatalogImageInfo> ImageInfoRepository { get; }
 
         public Task<IReadOnlyList<AggregateSection<AggregateTicket>>> GetAggregateSectionListWithAggregateTicketsAsync(
             IEnumerable<Guid> sectionIdList,
             EDeduplicationMode deduplicationMode = EDeduplicationMode.Disabled,
             CancellationToken? cancellationToken = null)
         {
-            return RunAsync(() => GetAggregateSectionList(sectionIdList, ECatalogLeafGroupKind.Ticket, deduplicationMode,
+            return Task.Run(() => GetAggregateSectionList(sectionIdList, ECatalogLeafGroupKind.Ticket, deduplicationMode,
                 (leafGroup, questions) => new AggregateTicket
                 {
                     Id = leafGroup.Id,
                     Name = leafGroup.Name,
                     Questions = questions
-                }), cancellationToken);
+                }));
         }
 
         public Task<IReadOnlyList<AggregateSection<AggregateTheme>>> GetAggregateSectionListWithAggregateThemesAsync(
@@ -56,28 +54,28 @@ namespace Forward.Utilities.Catalogizer.SelfPropelled.Catalogizer.MultiDatabaseR
             EDeduplicationMode deduplicationMode = EDeduplicationMode.Disabled,
             CancellationToken? cancellationToken = null)
         {
-            return RunAsync(() => GetAggregateSectionList(sectionIdList, ECatalogLeafGroupKind.Theme, deduplicationMode,
+            return Task.Run(() => GetAggregateSectionList(sectionIdList, ECatalogLeafGroupKind.Theme, deduplicationMode,
                 (leafGroup, questions) => new AggregateTheme
                 {
                     Id = leafGroup.Id,
                     Name = leafGroup.Name,
                     Questions = questions
-                }), cancellationToken);
+                }));
         }
 
         public Task<Ticket> GetTicketBySectionAsync(Guid sectionId, Guid ticketId, CancellationToken? cancellationToken = null)
         {
-            return RunAsync(() =>
+            return Task.Run(() =>
             {
                 var ticket = FindTicket(sectionId, ticketId);
                 return ticket == null ? null : new Ticket { Id = ticket.Value.Item.Id, Name = ticket.Value.Item.Name };
-            }, cancellationToken);
+            });
         }
 
         public Task<IReadOnlyList<Question>> GetQuestionListFromTicketBySectionIdAsync(Guid sectionId, Guid ticketId,
             CancellationToken? cancellationToken = null)
         {
-            return RunAsync(() =>
+            return Task.Run(() =>
             {
                 var ticket = FindTicket(sectionId, ticketId);
                 if (ticket == null)
@@ -85,30 +83,20 @@ namespace Forward.Utilities.Catalogizer.SelfPropelled.Catalogizer.MultiDatabaseR
 
                 var questions = ReadQuestions(new[] { ticket.Value });
                 return GetLeafGroupQuestions(ticket.Value, questions);
-            }, cancellationToken);
+            });
         }
 
         public bool IsSharedSection(Guid sectionId)
         {
-            return GroupRepository.Find(group => group.StableId == sectionId)
+            return _groupRepository.Find(group => group.StableId == sectionId)
                 .Any(pair => pair.DatabaseKey == EDatabaseKey.Shared);
-        }
-
-        private static Task<TResult> RunAsync<TResult>(Func<TResult> read, CancellationToken? cancellationToken)
-        {
-            var token = cancellationToken ?? CancellationToken.None;
-            return Task.Run(() =>
-            {
-                token.ThrowIfCancellationRequested();
-                return read();
-            }, token);
         }
 
         private (EDatabaseKey DatabaseKey, CatalogLeafGroup Item)? FindTicket(Guid sectionId, Guid ticketId)
         {
-            var tickets = LeafGroupRepository.Find(leafGroup => leafGroup.Id == ticketId
-                                                                && leafGroup.GroupId == sectionId
-                                                                && leafGroup.Kind == ECatalogLeafGroupKind.Ticket);
+            var tickets = _leafGroupRepository.Find(leafGroup => leafGroup.Id == ticketId
+                                                                 && leafGroup.GroupId == sectionId
+                                                                 && leafGroup.Kind == ECatalogLeafGroupKind.Ticket);
             return tickets.Count == 0 ? null : tickets[0];
         }
 
@@ -118,9 +106,9 @@ namespace Forward.Utilities.Catalogizer.SelfPropelled.Catalogizer.MultiDatabaseR
         {
             var sectionIds = sectionIdList.Distinct().ToList();
 
-            var groups = GroupRepository.Find(group => sectionIds.Contains(group.StableId));
-            var leafGroups = LeafGroupRepository.Find(leafGroup => sectionIds.Contains(leafGroup.GroupId)
-                                                                   && leafGroup.Kind == kind);
+            var groups = _groupRepository.Find(group => sectionIds.Contains(group.StableId));
+            var leafGroups = _leafGroupRepository.Find(leafGroup => sectionIds.Contains(leafGroup.GroupId)
+                                                                    && leafGroup.Kind == kind);
             var questions = ReadQuestions(leafGroups);
 
             var result = new List<AggregateSection<TTest>>();
@@ -159,11 +147,8 @@ namespace Forward.Utilities.Catalogizer.SelfPropelled.Catalogizer.MultiDatabaseR
             IEnumerable<(EDatabaseKey DatabaseKey, CatalogLeafGroup Item)> leafGroups)
         {
             var questionIds = leafGroups.SelectMany(pair => pair.Item.QuestionIds).Distinct().ToList();
-            if (questionIds.Count == 0)
-                return new Dictionary<(EDatabaseKey, Guid), CatalogQuestion>();
-
             var result = new Dictionary<(EDatabaseKey, Guid), CatalogQuestion>();
-            foreach (var pair in QuestionRepository.Find(question => questionIds.Contains(question.StableId)))
+            foreach (var pair in _questionRepository.Find(question => questionIds.Contains(question.StableId)))
             {
                 var key = (pair.DatabaseKey, pair.Item.StableId);
                 if (!result.ContainsKey(key))
