@@ -1,4 +1,4 @@
-// Заглушка (stand-in): в System.Data.Entity.dll из Mono нет схем EDM (ресурсы System.Data.Resources.*.xsd),
+// Обход для Mono (часть заглушки SQL Server Compact): в System.Data.Entity.dll из Mono нет схем EDM (ресурсы System.Data.Resources.*.xsd),
 // без которых Entity Framework 4 не читает метаданные .csdl/.ssdl/.msl. Те же ресурсы под теми же именами
 // есть в EntityFramework.dll (EF6): обработчик AppDomain.ResourceResolve отдаёт их оттуда.
 using System.Reflection;

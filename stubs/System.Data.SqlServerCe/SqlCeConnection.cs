@@ -26,7 +26,7 @@ namespace System.Data.SqlServerCe
         /// <summary>
         /// Соединение SQLite, в котором хранится файл
         /// </summary>
-        public SQLiteConnection Inner { get; }
+        internal SQLiteConnection Inner { get; }
 
         public override string ConnectionString
         {
@@ -88,7 +88,7 @@ namespace System.Data.SqlServerCe
             base.Dispose(disposing);
         }
 
-        internal static string ToSQLiteConnectionString(string connectionString)
+        private static string ToSQLiteConnectionString(string connectionString)
         {
             var source = new DbConnectionStringBuilder { ConnectionString = connectionString };
             var target = new DbConnectionStringBuilder();

@@ -1,9 +1,7 @@
 // Заглушка (stand-in) SQL Server Compact: обслуживание файла .sdf
-using System.Data.SQLite;
-
 namespace System.Data.SqlServerCe
 {
-    public sealed class SqlCeEngine : IDisposable
+    public sealed class SqlCeEngine
     {
         private readonly string _connectionString;
 
@@ -22,10 +20,6 @@ namespace System.Data.SqlServerCe
             {
                 connection.Open();
             }
-        }
-
-        public void Dispose()
-        {
         }
     }
 }

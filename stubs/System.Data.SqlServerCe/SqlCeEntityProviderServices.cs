@@ -37,7 +37,7 @@ namespace System.Data.SqlServerCe
         }
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
-            => new CommandDefinition((SQLiteCommand)Call(InnerType.GetMethod("CreateCommand", AnyInstance, null, new[] { typeof(DbProviderManifest), typeof(DbCommandTree) }, null), Inner, providerManifest, commandTree));
+            => new CommandDefinition(Inner.CreateCommandDefinition(providerManifest, commandTree));
 
         protected override string GetDbProviderManifestToken(DbConnection connection) => ManifestToken;
 
@@ -70,18 +70,18 @@ namespace System.Data.SqlServerCe
         }
 
         /// <summary>
-        /// Команда, построенная System.Data.SQLite.Linq, в виде SqlCeCommand
+        /// Определение команды, построенное System.Data.SQLite.Linq: выдаёт команды SqlCeCommand
         /// </summary>
         private sealed class CommandDefinition : DbCommandDefinition
         {
-            private readonly SQLiteCommand _prototype;
+            private readonly DbCommandDefinition _inner;
 
-            public CommandDefinition(SQLiteCommand prototype)
+            public CommandDefinition(DbCommandDefinition inner)
             {
-                _prototype = prototype;
+                _inner = inner;
             }
 
-            public override DbCommand CreateCommand() => new SqlCeCommand((SQLiteCommand)((ICloneable)_prototype).Clone());
+            public override DbCommand CreateCommand() => new SqlCeCommand((SQLiteCommand)_inner.CreateCommand());
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Data.Common;
 
 namespace System.Data.SqlServerCe
 {
-    [Serializable]
     public class SqlCeException : DbException
     {
         public SqlCeException(string message, Exception innerException) : base(message, innerException)

@@ -1,7 +1,4 @@
 using System;
-using System.Data.SQLite;
-using System.Linq;
-using System.Xml.Linq;
 using RalviDor.DB;
 
 namespace Tests.Migrator
@@ -21,68 +18,42 @@ namespace Tests.Migrator
 
         public static void Create(string file)
         {
-            using (var connection = new SQLiteConnection("Data Source=" + file + ";Password=" + MigratorRun.Password))
+            using (var connection = SdfModelFile.Create(file, MigratorRun.Password))
             {
-                connection.Open();
+                SdfModelFile.CreateTables(connection, typeof(databaseEntities).Assembly.GetManifestResourceStream("DB.DatabaseModel.ssdl"));
+                void Insert(string table, object row) => SdfModelFile.Insert(connection, table, row);
 
-                // таблицы - по хранилищу модели
-                var ssdl = XDocument.Load(typeof(databaseEntities).Assembly.GetManifestResourceStream("DB.DatabaseModel.ssdl")).Root;
-                foreach (var type in ssdl.Elements(ssdl.Name.Namespace + "EntityType"))
-                {
-                    var columns = type.Elements(ssdl.Name.Namespace + "Property").Select(p =>
-                        $"[{p.Attribute("Name").Value}] {p.Attribute("Type").Value}{(p.Attribute("Nullable")?.Value == "false" ? " NOT NULL" : "")}");
-                    Execute(connection, $"CREATE TABLE [{type.Attribute("Name").Value}] ({string.Join(", ", columns)}, PRIMARY KEY ([id]))");
-                }
-
-                Insert(connection, "QuestionCategories", ("id", QuestionCategory), ("name", "ПДД"), ("ordinal", 3));
-                Insert(connection, "Images", ("id", Image), ("bigImage", new byte[] { 1, 2 }), ("smallImage", new byte[] { 3 }), ("name", "знак"),
-                    ("categoryId", QuestionCategory), ("IsUserOwner", true));
-                Insert(connection, "TicketCategories", ("id", TicketCategory), ("name", "AB"), ("ordinalNum", 1));
-                Insert(connection, "Tickets", ("id", Ticket), ("name", "Билет 1"), ("categoryId", TicketCategory), ("isReadOnly", true), ("TestKind", 2), ("isArchive", false));
-                Insert(connection, "Tickets", ("id", InstructorTicket), ("name", "Билет инструктора"), ("categoryId", TicketCategory), ("isReadOnly", false),
-                    ("instructors_id", Instructor), ("isArchive", true));
-                Insert(connection, "Questions", ("id", Question), ("text", "Вопрос 1"), ("isReadOnly", true), ("categoryId", QuestionCategory), ("imageId", Image),
-                    ("comments", "к вопросу"), ("ticket_id", Ticket), ("OriginalNum", 1), ("isArchive", false));
-                Insert(connection, "Questions", ("id", InstructorQuestion), ("text", "Вопрос 2"), ("isReadOnly", false), ("ticket_id", InstructorTicket), ("isArchive", false));
-                Insert(connection, "Answers", ("id", Answer), ("questionId", Question), ("ordinalNumber", 1), ("text", "Ответ"), ("isCorrect", true));
-                Insert(connection, "School", ("id", School), ("name", "Автошкола"), ("inn", "7700000000"), ("lic", "Л-1"), ("lic_dt_begin", Date), ("lic_dt_end", Date.AddYears(5)));
-                Insert(connection, "Instructors", ("id", Instructor), ("nick", "ivanov"), ("last_name", "Иванов"), ("first_name", "Иван"), ("password", "p"),
-                    ("savepasw", 1), ("UserType", 2), ("JobTitle", "инструктор"), ("WorkPlace", "класс"));
-                Insert(connection, "Groups", ("id", Group), ("name", "Группа 1"), ("created", Date), ("fromDate", Date), ("IsArchive", false), ("TicketCategories_id", TicketCategory));
-                Insert(connection, "Students", ("id", Student), ("groupId", Group), ("name", "Петров"), ("birthday", Date.AddYears(-20)), ("category_type", 1),
-                    ("code", 7), ("IsArchive", false), ("jobPlace", "завод"));
-                Insert(connection, "InstructorsToGroupsLinks", ("id", Link), ("Groups_id", Group), ("Instructors_id", Instructor));
-                Insert(connection, "Exam", ("id", Exam), ("dt", Date), ("metodik", 1), ("errorCount", 2), ("timeLimit", 20), ("isRandomAnswersTicket", true), ("instructor_id", Instructor));
-                Insert(connection, "ExamQuestions", ("id", ExamQuestion), ("Text", "Вопрос 1"), ("IsReadOnly", true), ("CreationTime", Date), ("OriginalQuestionId", Question),
-                    ("TicketName", "Билет 1"), ("Ticket_id", Ticket));
-                Insert(connection, "ExamQuestions", ("id", ExamQuestionByName), ("Text", "Вопрос 2"), ("IsReadOnly", false), ("CreationTime", Date),
-                    ("OriginalQuestionId", InstructorQuestion), ("TicketName", "Билет инструктора"));
-                Insert(connection, "ExamStudents", ("id", ExamStudent), ("testing_num", 1), ("isBonus", false), ("isCorrect", true), ("answerNumber", "1"),
-                    ("exam_id", Exam), ("student_id", Student), ("question_id", Question), ("ExamQuestionId", ExamQuestion));
-                Insert(connection, "ExamStudents", ("id", ExamStudentWithoutQuestion), ("testing_num", 1), ("isBonus", true), ("isCorrect", false), ("answerNumber", "2"),
-                    ("exam_id", Exam), ("student_id", Student), ("ExamQuestionId", ExamQuestionByName));
-                Insert(connection, "TestResults", ("id", TestResult), ("Ticket_id", Ticket), ("Question_Id", Question), ("Student_id", Student), ("AnwserNumber", 1),
-                    ("isRightAnswer", 1), ("test_dt", Date), ("AnswerTime", 15));
-                Insert(connection, "ShadowAnswers", ("id", ShadowAnswer), ("ordinalNumber", 1), ("text", "Ответ"), ("isCorrect", true), ("ExamQuestionId", ExamQuestion));
+                Insert("QuestionCategories", new { id = QuestionCategory, name = "ПДД", ordinal = 3 });
+                Insert("Images", new { id = Image, bigImage = new byte[] { 1, 2 }, smallImage = new byte[] { 3 }, name = "знак",
+                    categoryId = QuestionCategory, IsUserOwner = true });
+                Insert("TicketCategories", new { id = TicketCategory, name = "AB", ordinalNum = 1 });
+                Insert("Tickets", new { id = Ticket, name = "Билет 1", categoryId = TicketCategory, isReadOnly = true, TestKind = 2, isArchive = false });
+                Insert("Tickets", new { id = InstructorTicket, name = "Билет инструктора", categoryId = TicketCategory, isReadOnly = false,
+                    instructors_id = Instructor, isArchive = true });
+                Insert("Questions", new { id = Question, text = "Вопрос 1", isReadOnly = true, categoryId = QuestionCategory, imageId = Image,
+                    comments = "к вопросу", ticket_id = Ticket, OriginalNum = 1, isArchive = false });
+                Insert("Questions", new { id = InstructorQuestion, text = "Вопрос 2", isReadOnly = false, ticket_id = InstructorTicket, isArchive = false });
+                Insert("Answers", new { id = Answer, questionId = Question, ordinalNumber = 1, text = "Ответ", isCorrect = true });
+                Insert("School", new { id = School, name = "Автошкола", inn = "7700000000", lic = "Л-1", lic_dt_begin = Date, lic_dt_end = Date.AddYears(5) });
+                Insert("Instructors", new { id = Instructor, nick = "ivanov", last_name = "Иванов", first_name = "Иван", password = "p",
+                    savepasw = 1, UserType = 2, JobTitle = "инструктор", WorkPlace = "класс" });
+                Insert("Groups", new { id = Group, name = "Группа 1", created = Date, fromDate = Date, IsArchive = false, TicketCategories_id = TicketCategory });
+                Insert("Students", new { id = Student, groupId = Group, name = "Петров", birthday = Date.AddYears(-20), category_type = 1, code = 7,
+                    IsArchive = false, jobPlace = "завод" });
+                Insert("InstructorsToGroupsLinks", new { id = Link, Groups_id = Group, Instructors_id = Instructor });
+                Insert("Exam", new { id = Exam, dt = Date, metodik = 1, errorCount = 2, timeLimit = 20, isRandomAnswersTicket = true, instructor_id = Instructor });
+                Insert("ExamQuestions", new { id = ExamQuestion, Text = "Вопрос 1", IsReadOnly = true, CreationTime = Date,
+                    OriginalQuestionId = Question, TicketName = "Билет 1", Ticket_id = Ticket });
+                Insert("ExamQuestions", new { id = ExamQuestionByName, Text = "Вопрос 2", IsReadOnly = false, CreationTime = Date,
+                    OriginalQuestionId = InstructorQuestion, TicketName = "Билет инструктора" });
+                Insert("ExamStudents", new { id = ExamStudent, testing_num = 1, isBonus = false, isCorrect = true, answerNumber = "1",
+                    exam_id = Exam, student_id = Student, question_id = Question, ExamQuestionId = ExamQuestion });
+                Insert("ExamStudents", new { id = ExamStudentWithoutQuestion, testing_num = 1, isBonus = true, isCorrect = false, answerNumber = "2",
+                    exam_id = Exam, student_id = Student, ExamQuestionId = ExamQuestionByName });
+                Insert("TestResults", new { id = TestResult, Ticket_id = Ticket, Question_Id = Question, Student_id = Student, AnwserNumber = 1,
+                    isRightAnswer = 1, test_dt = Date, AnswerTime = 15 });
+                Insert("ShadowAnswers", new { id = ShadowAnswer, ordinalNumber = 1, text = "Ответ", isCorrect = true, ExamQuestionId = ExamQuestion });
             }
-        }
-
-        private static void Insert(SQLiteConnection connection, string table, params (string Column, object Value)[] values)
-        {
-            using (var command = new SQLiteCommand($"INSERT INTO [{table}] ({string.Join(", ", values.Select(v => $"[{v.Column}]"))}) " +
-                                                   $"VALUES ({string.Join(", ", values.Select((v, i) => "@p" + i))})", connection))
-            {
-                for (var i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i].Value);
-
-                command.ExecuteNonQuery();
-            }
-        }
-
-        private static void Execute(SQLiteConnection connection, string sql)
-        {
-            using (var command = new SQLiteCommand(sql, connection))
-                command.ExecuteNonQuery();
         }
     }
 }

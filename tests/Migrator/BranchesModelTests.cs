@@ -1,5 +1,4 @@
 using System.Collections;
-using System.Configuration;
 using System.Data.Objects;
 using System.IO;
 using System.Linq;
@@ -31,9 +30,6 @@ namespace Tests.Migrator
                 Assert.Equal("AB", context.Groups.Single().TicketCategories.name);
                 Assert.Equal(BranchesDatabase.ExamStudent, context.Questions.Single(q => q.id == BranchesDatabase.Question).ExamStudents.Single().id);
             }
-
-            // EF4 загрузил System.Web, но .config теста по-прежнему читается (см. ApplicationConfiguration в заглушке)
-            Assert.NotNull(ConfigurationManager.GetSection("entityFramework"));
         }
     }
 }

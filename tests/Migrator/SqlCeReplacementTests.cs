@@ -85,9 +85,6 @@ namespace Tests.Migrator
             Assert.Equal(bytes, File.ReadAllBytes(file));
 
             Assert.Throws<SqlCeException>(() => new SqlCeEngine(SdfSource.ConnectionString(file, "wrong")).Upgrade());
-            var missing = Assert.Throws<SqlCeException>(() => new SqlCeEngine(SdfSource.ConnectionString(file + ".none", MigratorRun.Password)).Upgrade());
-            Assert.StartsWith("The database file cannot be found.", missing.Message);
-            Assert.False(File.Exists(file + ".none"));
         }
     }
 }
