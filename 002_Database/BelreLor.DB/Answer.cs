@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
@@ -139,25 +138,6 @@ namespace BelreLor.DB
             set
             {
                 ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Question>("BelreLorModel.answer2question", "Question").Value = value;
-            }
-        }
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [BrowsableAttribute(false)]
-        [DataMemberAttribute()]
-        public EntityReference<Question> QuestionReference
-        {
-            get
-            {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Question>("BelreLorModel.answer2question", "Question");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Question>("BelreLorModel.answer2question", "Question", value);
-                }
             }
         }
 

@@ -1,4 +1,3 @@
-using System;
 using System.Data.EntityClient;
 using System.Data.Metadata.Edm;
 using System.Data.Objects;

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlServerCe;
@@ -11,7 +10,7 @@ namespace RalviDor.DB.DatabaseDataSetTableAdapters
     /// Общая часть адаптеров таблиц DatabaseDataSet: выборка столбцов таблицы, вставка строки и удаление строки по id
     /// командами на соединении Connection
     /// </summary>
-    public abstract class TableAdapter<TTable> : Component where TTable : DataTable, new()
+    public abstract class TableAdapter<TTable> where TTable : DataTable, new()
     {
         private readonly string _tableName;
         private readonly string[] _insertColumns;
@@ -21,7 +20,6 @@ namespace RalviDor.DB.DatabaseDataSetTableAdapters
         {
             _tableName = tableName;
             _insertColumns = insertColumns;
-            ClearBeforeFill = true;
         }
 
         public SqlCeDataAdapter Adapter
@@ -37,14 +35,9 @@ namespace RalviDor.DB.DatabaseDataSetTableAdapters
 
         public SqlCeConnection Connection { get; set; }
 
-        public bool ClearBeforeFill { get; set; }
-
         public int Fill(TTable dataTable)
         {
             Adapter.SelectCommand.Connection = Connection;
-            if (ClearBeforeFill)
-                dataTable.Clear();
-
             return Adapter.Fill(dataTable);
         }
 
@@ -65,19 +58,7 @@ namespace RalviDor.DB.DatabaseDataSetTableAdapters
             for (var i = 0; i < values.Length; i++)
                 command.Parameters[i].Value = values[i] ?? DBNull.Value;
 
-            var open = Connection.State != ConnectionState.Open;
-            if (open)
-                Connection.Open();
-
-            try
-            {
-                return command.ExecuteNonQuery();
-            }
-            finally
-            {
-                if (open)
-                    Connection.Close();
-            }
+            return command.ExecuteNonQuery();
         }
 
         private void InitAdapter()

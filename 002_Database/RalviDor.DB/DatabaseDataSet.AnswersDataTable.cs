@@ -20,10 +20,6 @@ namespace RalviDor.DB
                 Columns.Add("id", typeof(Guid));
             }
 
-            protected override DataTable CreateInstance() => new AnswersDataTable();
-
-            protected override Type GetRowType() => typeof(AnswersRow);
-
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new AnswersRow(builder);
         }
     }

@@ -14,15 +14,15 @@ namespace RalviDor.DB
             {
             }
 
-            public Guid questionId => GetValue<Guid>(this, "questionId");
+            public Guid questionId => this.Field<Guid>("questionId");
 
-            public int ordinalNumber => GetValue<int>(this, "ordinalNumber");
+            public int ordinalNumber => this.Field<int>("ordinalNumber");
 
-            public string text => GetValue<string>(this, "text");
+            public string text => this.Field<string>("text");
 
-            public bool isCorrect => GetValue<bool>(this, "isCorrect");
+            public bool isCorrect => this.Field<bool>("isCorrect");
 
-            public Guid id => GetValue<Guid>(this, "id");
+            public Guid id => this.Field<Guid>("id");
         }
     }
 }

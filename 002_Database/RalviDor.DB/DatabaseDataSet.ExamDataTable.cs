@@ -21,10 +21,6 @@ namespace RalviDor.DB
                 Columns.Add("timeLimit", typeof(int));
             }
 
-            protected override DataTable CreateInstance() => new ExamDataTable();
-
-            protected override Type GetRowType() => typeof(ExamRow);
-
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new ExamRow(builder);
         }
     }

@@ -14,17 +14,17 @@ namespace RalviDor.DB
             {
             }
 
-            public Guid id => GetValue<Guid>(this, "id");
+            public Guid id => this.Field<Guid>("id");
 
-            public Guid instructor_id => GetValue<Guid>(this, "instructor_id");
+            public Guid instructor_id => this.Field<Guid>("instructor_id");
 
-            public DateTime dt => GetValue<DateTime>(this, "dt");
+            public DateTime dt => this.Field<DateTime>("dt");
 
-            public int metodik => GetValue<int>(this, "metodik");
+            public int metodik => this.Field<int>("metodik");
 
-            public int errorCount => GetValue<int>(this, "errorCount");
+            public int errorCount => this.Field<int>("errorCount");
 
-            public int timeLimit => GetValue<int>(this, "timeLimit");
+            public int timeLimit => this.Field<int>("timeLimit");
         }
     }
 }

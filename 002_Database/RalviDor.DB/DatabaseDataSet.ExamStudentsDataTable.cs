@@ -23,10 +23,6 @@ namespace RalviDor.DB
                 Columns.Add("answerNumber", typeof(string));
             }
 
-            protected override DataTable CreateInstance() => new ExamStudentsDataTable();
-
-            protected override Type GetRowType() => typeof(ExamStudentsRow);
-
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new ExamStudentsRow(builder);
         }
     }

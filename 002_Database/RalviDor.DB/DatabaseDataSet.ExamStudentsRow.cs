@@ -14,21 +14,21 @@ namespace RalviDor.DB
             {
             }
 
-            public Guid id => GetValue<Guid>(this, "id");
+            public Guid id => this.Field<Guid>("id");
 
-            public Guid exam_id => GetValue<Guid>(this, "exam_id");
+            public Guid exam_id => this.Field<Guid>("exam_id");
 
-            public int testing_num => GetValue<int>(this, "testing_num");
+            public int testing_num => this.Field<int>("testing_num");
 
-            public Guid student_id => GetValue<Guid>(this, "student_id");
+            public Guid student_id => this.Field<Guid>("student_id");
 
-            public Guid question_id => GetValue<Guid>(this, "question_id");
+            public Guid question_id => this.Field<Guid>("question_id");
 
-            public bool isBonus => GetValue<bool>(this, "isBonus");
+            public bool isBonus => this.Field<bool>("isBonus");
 
-            public bool isCorrect => GetValue<bool>(this, "isCorrect");
+            public bool isCorrect => this.Field<bool>("isCorrect");
 
-            public string answerNumber => GetValue<string>(this, "answerNumber");
+            public string answerNumber => this.Field<string>("answerNumber");
         }
     }
 }

@@ -22,10 +22,6 @@ namespace RalviDor.DB
                 Columns.Add("IsArchive", typeof(bool));
             }
 
-            protected override DataTable CreateInstance() => new GroupsDataTable();
-
-            protected override Type GetRowType() => typeof(GroupsRow);
-
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new GroupsRow(builder);
         }
     }

@@ -14,19 +14,19 @@ namespace RalviDor.DB
             {
             }
 
-            public Guid id => GetValue<Guid>(this, "id");
+            public Guid id => this.Field<Guid>("id");
 
-            public string name => GetValue<string>(this, "name");
+            public string name => this.Field<string>("name");
 
-            public DateTime created => GetValue<DateTime>(this, "created");
+            public DateTime created => this.Field<DateTime>("created");
 
-            public DateTime fromDate => GetValue<DateTime>(this, "fromDate");
+            public DateTime fromDate => this.Field<DateTime>("fromDate");
 
-            public DateTime toDate => GetValue<DateTime>(this, "toDate");
+            public DateTime toDate => this.Field<DateTime>("toDate");
 
-            public Guid TicketCategories_id => GetValue<Guid>(this, "TicketCategories_id");
+            public Guid TicketCategories_id => this.Field<Guid>("TicketCategories_id");
 
-            public bool IsArchive => GetValue<bool>(this, "IsArchive");
+            public bool IsArchive => this.Field<bool>("IsArchive");
 
             public bool IsfromDateNull() => IsNull("fromDate");
 

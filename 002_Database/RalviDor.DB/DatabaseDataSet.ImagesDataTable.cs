@@ -21,10 +21,6 @@ namespace RalviDor.DB
                 Columns.Add("IsUserOwner", typeof(bool));
             }
 
-            protected override DataTable CreateInstance() => new ImagesDataTable();
-
-            protected override Type GetRowType() => typeof(ImagesRow);
-
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new ImagesRow(builder);
         }
     }

@@ -14,17 +14,17 @@ namespace RalviDor.DB
             {
             }
 
-            public Guid id => GetValue<Guid>(this, "id");
+            public Guid id => this.Field<Guid>("id");
 
-            public byte[] bigImage => GetValue<byte[]>(this, "bigImage");
+            public byte[] bigImage => this.Field<byte[]>("bigImage");
 
-            public byte[] smallImage => GetValue<byte[]>(this, "smallImage");
+            public byte[] smallImage => this.Field<byte[]>("smallImage");
 
-            public string name => GetValue<string>(this, "name");
+            public string name => this.Field<string>("name");
 
-            public Guid categoryId => GetValue<Guid>(this, "categoryId");
+            public Guid categoryId => this.Field<Guid>("categoryId");
 
-            public bool IsUserOwner => GetValue<bool>(this, "IsUserOwner");
+            public bool IsUserOwner => this.Field<bool>("IsUserOwner");
 
             public bool IsbigImageNull() => IsNull("bigImage");
 

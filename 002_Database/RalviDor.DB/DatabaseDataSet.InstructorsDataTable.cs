@@ -26,10 +26,6 @@ namespace RalviDor.DB
                 Columns.Add("WorkPlace", typeof(string));
             }
 
-            protected override DataTable CreateInstance() => new InstructorsDataTable();
-
-            protected override Type GetRowType() => typeof(InstructorsRow);
-
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new InstructorsRow(builder);
         }
     }

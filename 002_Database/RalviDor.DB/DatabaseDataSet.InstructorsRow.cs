@@ -14,27 +14,27 @@ namespace RalviDor.DB
             {
             }
 
-            public Guid id => GetValue<Guid>(this, "id");
+            public Guid id => this.Field<Guid>("id");
 
-            public string nick => GetValue<string>(this, "nick");
+            public string nick => this.Field<string>("nick");
 
-            public string last_name => GetValue<string>(this, "last_name");
+            public string last_name => this.Field<string>("last_name");
 
-            public string first_name => GetValue<string>(this, "first_name");
+            public string first_name => this.Field<string>("first_name");
 
-            public string mid_name => GetValue<string>(this, "mid_name");
+            public string mid_name => this.Field<string>("mid_name");
 
-            public string password => GetValue<string>(this, "password");
+            public string password => this.Field<string>("password");
 
-            public int savepasw => GetValue<int>(this, "savepasw");
+            public int savepasw => this.Field<int>("savepasw");
 
-            public int UserType => GetValue<int>(this, "UserType");
+            public int UserType => this.Field<int>("UserType");
 
-            public string JobTitle => GetValue<string>(this, "JobTitle");
+            public string JobTitle => this.Field<string>("JobTitle");
 
-            public string JobStatus => GetValue<string>(this, "JobStatus");
+            public string JobStatus => this.Field<string>("JobStatus");
 
-            public string WorkPlace => GetValue<string>(this, "WorkPlace");
+            public string WorkPlace => this.Field<string>("WorkPlace");
 
             public bool Islast_nameNull() => IsNull("last_name");
 

@@ -18,10 +18,6 @@ namespace RalviDor.DB
                 Columns.Add("id", typeof(Guid));
             }
 
-            protected override DataTable CreateInstance() => new InstructorsToGroupsLinksDataTable();
-
-            protected override Type GetRowType() => typeof(InstructorsToGroupsLinksRow);
-
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new InstructorsToGroupsLinksRow(builder);
         }
     }

@@ -14,11 +14,11 @@ namespace RalviDor.DB
             {
             }
 
-            public Guid Groups_id => GetValue<Guid>(this, "Groups_id");
+            public Guid Groups_id => this.Field<Guid>("Groups_id");
 
-            public Guid Instructors_id => GetValue<Guid>(this, "Instructors_id");
+            public Guid Instructors_id => this.Field<Guid>("Instructors_id");
 
-            public Guid id => GetValue<Guid>(this, "id");
+            public Guid id => this.Field<Guid>("id");
         }
     }
 }

@@ -18,10 +18,6 @@ namespace RalviDor.DB
                 Columns.Add("ordinal", typeof(int));
             }
 
-            protected override DataTable CreateInstance() => new QuestionCategoriesDataTable();
-
-            protected override Type GetRowType() => typeof(QuestionCategoriesRow);
-
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new QuestionCategoriesRow(builder);
         }
     }

@@ -14,11 +14,11 @@ namespace RalviDor.DB
             {
             }
 
-            public Guid id => GetValue<Guid>(this, "id");
+            public Guid id => this.Field<Guid>("id");
 
-            public string name => GetValue<string>(this, "name");
+            public string name => this.Field<string>("name");
 
-            public int ordinal => GetValue<int>(this, "ordinal");
+            public int ordinal => this.Field<int>("ordinal");
         }
     }
 }

@@ -24,10 +24,6 @@ namespace RalviDor.DB
                 Columns.Add("LastEdited", typeof(DateTime));
             }
 
-            protected override DataTable CreateInstance() => new QuestionsDataTable();
-
-            protected override Type GetRowType() => typeof(QuestionsRow);
-
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new QuestionsRow(builder);
         }
     }

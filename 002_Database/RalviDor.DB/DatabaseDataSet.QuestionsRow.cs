@@ -14,23 +14,23 @@ namespace RalviDor.DB
             {
             }
 
-            public Guid id => GetValue<Guid>(this, "id");
+            public Guid id => this.Field<Guid>("id");
 
-            public string text => GetValue<string>(this, "text");
+            public string text => this.Field<string>("text");
 
-            public bool isReadOnly => GetValue<bool>(this, "isReadOnly");
+            public bool isReadOnly => this.Field<bool>("isReadOnly");
 
-            public Guid categoryId => GetValue<Guid>(this, "categoryId");
+            public Guid categoryId => this.Field<Guid>("categoryId");
 
-            public Guid imageId => GetValue<Guid>(this, "imageId");
+            public Guid imageId => this.Field<Guid>("imageId");
 
-            public string comments => GetValue<string>(this, "comments");
+            public string comments => this.Field<string>("comments");
 
-            public Guid ticket_id => GetValue<Guid>(this, "ticket_id");
+            public Guid ticket_id => this.Field<Guid>("ticket_id");
 
-            public int OriginalNum => GetValue<int>(this, "OriginalNum");
+            public int OriginalNum => this.Field<int>("OriginalNum");
 
-            public DateTime LastEdited => GetValue<DateTime>(this, "LastEdited");
+            public DateTime LastEdited => this.Field<DateTime>("LastEdited");
 
             public bool IscategoryIdNull() => IsNull("categoryId");
 

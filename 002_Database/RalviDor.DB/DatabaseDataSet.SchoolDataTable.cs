@@ -21,10 +21,6 @@ namespace RalviDor.DB
                 Columns.Add("lic_dt_end", typeof(DateTime));
             }
 
-            protected override DataTable CreateInstance() => new SchoolDataTable();
-
-            protected override Type GetRowType() => typeof(SchoolRow);
-
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new SchoolRow(builder);
         }
     }

@@ -14,17 +14,17 @@ namespace RalviDor.DB
             {
             }
 
-            public Guid id => GetValue<Guid>(this, "id");
+            public Guid id => this.Field<Guid>("id");
 
-            public string name => GetValue<string>(this, "name");
+            public string name => this.Field<string>("name");
 
-            public string inn => GetValue<string>(this, "inn");
+            public string inn => this.Field<string>("inn");
 
-            public string lic => GetValue<string>(this, "lic");
+            public string lic => this.Field<string>("lic");
 
-            public DateTime lic_dt_begin => GetValue<DateTime>(this, "lic_dt_begin");
+            public DateTime lic_dt_begin => this.Field<DateTime>("lic_dt_begin");
 
-            public DateTime lic_dt_end => GetValue<DateTime>(this, "lic_dt_end");
+            public DateTime lic_dt_end => this.Field<DateTime>("lic_dt_end");
 
             public bool IsnameNull() => IsNull("name");
 

@@ -27,10 +27,6 @@ namespace RalviDor.DB
                 Columns.Add("IsArchive", typeof(bool));
             }
 
-            protected override DataTable CreateInstance() => new StudentsDataTable();
-
-            protected override Type GetRowType() => typeof(StudentsRow);
-
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new StudentsRow(builder);
         }
     }

@@ -14,29 +14,29 @@ namespace RalviDor.DB
             {
             }
 
-            public Guid id => GetValue<Guid>(this, "id");
+            public Guid id => this.Field<Guid>("id");
 
-            public string name => GetValue<string>(this, "name");
+            public string name => this.Field<string>("name");
 
-            public Guid groupId => GetValue<Guid>(this, "groupId");
+            public Guid groupId => this.Field<Guid>("groupId");
 
-            public int code => GetValue<int>(this, "code");
+            public int code => this.Field<int>("code");
 
-            public DateTime birthday => GetValue<DateTime>(this, "birthday");
+            public DateTime birthday => this.Field<DateTime>("birthday");
 
-            public string doc_serial => GetValue<string>(this, "doc_serial");
+            public string doc_serial => this.Field<string>("doc_serial");
 
-            public string doc_number => GetValue<string>(this, "doc_number");
+            public string doc_number => this.Field<string>("doc_number");
 
-            public DateTime doc_dt => GetValue<DateTime>(this, "doc_dt");
+            public DateTime doc_dt => this.Field<DateTime>("doc_dt");
 
-            public string doc_org => GetValue<string>(this, "doc_org");
+            public string doc_org => this.Field<string>("doc_org");
 
-            public int category_type => GetValue<int>(this, "category_type");
+            public int category_type => this.Field<int>("category_type");
 
-            public string card_number => GetValue<string>(this, "card_number");
+            public string card_number => this.Field<string>("card_number");
 
-            public bool IsArchive => GetValue<bool>(this, "IsArchive");
+            public bool IsArchive => this.Field<bool>("IsArchive");
 
             public bool IsbirthdayNull() => IsNull("birthday");
 

@@ -21,10 +21,6 @@ namespace RalviDor.DB
                 Columns.Add("TestKind", typeof(int));
             }
 
-            protected override DataTable CreateInstance() => new TicketsDataTable();
-
-            protected override Type GetRowType() => typeof(TicketsRow);
-
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new TicketsRow(builder);
         }
     }

@@ -14,17 +14,17 @@ namespace RalviDor.DB
             {
             }
 
-            public Guid id => GetValue<Guid>(this, "id");
+            public Guid id => this.Field<Guid>("id");
 
-            public string name => GetValue<string>(this, "name");
+            public string name => this.Field<string>("name");
 
-            public Guid categoryId => GetValue<Guid>(this, "categoryId");
+            public Guid categoryId => this.Field<Guid>("categoryId");
 
-            public bool isReadOnly => GetValue<bool>(this, "isReadOnly");
+            public bool isReadOnly => this.Field<bool>("isReadOnly");
 
-            public Guid instructors_id => GetValue<Guid>(this, "instructors_id");
+            public Guid instructors_id => this.Field<Guid>("instructors_id");
 
-            public int TestKind => GetValue<int>(this, "TestKind");
+            public int TestKind => this.Field<int>("TestKind");
 
             public bool Isinstructors_idNull() => IsNull("instructors_id");
 

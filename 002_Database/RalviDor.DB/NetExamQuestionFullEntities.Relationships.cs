@@ -2,7 +2,6 @@
 using System.Data.Metadata.Edm;
 using System.Data.Objects.DataClasses;
 
-[assembly: EdmSchemaAttribute()]
 #region EDM Relationship Metadata
 
 [assembly: EdmRelationshipAttribute("NetExamQuestionFullModel", "answer2question", "Questions", RelationshipMultiplicity.One, typeof(RalviDor.DB.Questions), "Answers", RelationshipMultiplicity.Many, typeof(RalviDor.DB.Answers), true)]

@@ -1,5 +1,7 @@
 extern alias importer;
 using System;
+using System.Data;
+using System.Data.SqlServerCe;
 using importer::DBImporter;
 using Xunit;
 
@@ -63,6 +65,17 @@ namespace Tests.DBImporter
             // старый файл версии 0 обновлён при открытии (_upgrade)
             Assert.Equal(2L, SdfFile.Scalar(source, "SELECT COUNT(*) FROM Tickets WHERE isArchive = 0"));
             Assert.False((bool)SdfFile.Scalar(source, "SELECT isArchive FROM Questions WHERE id = @p0", oldQuestion));
+        }
+
+        [Fact]
+        public void FailsOnFilesOfAnotherModel()
+        {
+            // на этой ошибке ApplicationViewModel переходит к следующему способу обновления
+            var destination = SdfFile.Create("QuestionEntities");
+            var source = SdfFile.Create("QuestionEntities");
+
+            var error = Assert.Throws<EntityCommandExecutionException>(() => new BelreLorDatabaseUpdater { StatusViewer = new StatusLog() }.Update(destination, source));
+            Assert.IsType<SqlCeException>(error.InnerException);
         }
     }
 }

@@ -1,6 +1,5 @@
 extern alias importer;
 using System;
-using System.Data;
 using System.Linq;
 using importer::RalviDor.DB.DatabaseDataSetTableAdapters;
 using Xunit;
@@ -27,7 +26,6 @@ namespace Tests.DBImporter
                 Assert.True(row.IscommentsNull());
                 Assert.Null(row.comments);
                 Assert.True(row.IsOriginalNumNull());
-                Assert.Throws<StrongTypingException>(() => (object)row.OriginalNum);
                 Assert.True((bool)SdfFile.Scalar(file, "SELECT isArchive FROM Questions"));
 
                 Assert.Equal(1, questions.Delete(id));
