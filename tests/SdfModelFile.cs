@@ -14,12 +14,10 @@ namespace Tests
     internal static class SdfModelFile
     {
         /// <summary>
-        /// Новый пустой файл path, открытое соединение с ним. Файлы потом читает EF4, поэтому сначала
-        /// сохраняется конфигурация тестов (TestAppConfiguration)
+        /// Новый пустой файл path, открытое соединение с ним
         /// </summary>
         public static SqlCeConnection Create(string path, string password)
         {
-            TestAppConfiguration.Keep();
             File.WriteAllBytes(path, new byte[0]);
             return Open(path, password);
         }
