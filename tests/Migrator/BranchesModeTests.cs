@@ -43,7 +43,7 @@ namespace Tests.Migrator
             Assert.Equal(0, exitCode);
             Assert.Contains("Производим миграцию базы при обновлении приложения", output);
             Assert.DoesNotContain("Ошибка", output);
-            using (var connection = new SQLiteConnection("Data Source=" + Path.Combine(folder, "database.sqlite3") + ";Enlist=False;Password=" + MigratorRun.Password))
+            using (var connection = new SQLiteConnection("Data Source=" + Path.Combine(folder, "database.sqlite3") + ";Password=" + MigratorRun.Password))
             {
                 connection.Open();
                 Assert.Equal("00000001", new SQLiteCommand("SELECT ContentVersion FROM DBVERSION", connection).ExecuteScalar());
@@ -55,7 +55,7 @@ namespace Tests.Migrator
         private static void AssertConverted(string file)
         {
             SqlDatabaseCreator.Current = new SQLiteDatabaseCreator();
-            using (var connection = new SQLiteConnection("Data Source=" + file + ";Enlist=False;Password=" + MigratorRun.Password))
+            using (var connection = new SQLiteConnection("Data Source=" + file + ";Password=" + MigratorRun.Password))
             {
                 connection.Open();
                 using (var context = new Context(connection))

@@ -15,7 +15,7 @@ namespace Tests.Migrator
 
         private static long Scalar(string file, string sql)
         {
-            using (var connection = new SQLiteConnection("Data Source=" + file + ";Enlist=False;Password=" + MigratorRun.Password))
+            using (var connection = new SQLiteConnection("Data Source=" + file + ";Password=" + MigratorRun.Password))
             {
                 connection.Open();
                 return Convert.ToInt64(new SQLiteCommand(sql, connection).ExecuteScalar());

@@ -83,14 +83,14 @@ namespace Tests.Migrator
             Assert.Contains("Создаем типы тестов", output);
 
             // без пароля файл не читается
-            using (var plain = new SQLiteConnection("Data Source=" + file + ";Enlist=False"))
+            using (var plain = new SQLiteConnection("Data Source=" + file))
             {
                 plain.Open();
                 Assert.ThrowsAny<SQLiteException>(() => new SQLiteCommand("SELECT COUNT(*) FROM sqlite_master", plain).ExecuteScalar());
             }
 
             SqlDatabaseCreator.Current = new SQLiteDatabaseCreator();
-            using (var connection = new SQLiteConnection("Data Source=" + file + ";Enlist=False;Password=" + MigratorRun.Password))
+            using (var connection = new SQLiteConnection("Data Source=" + file + ";Password=" + MigratorRun.Password))
             {
                 connection.Open();
                 using (var context = new Context(connection))

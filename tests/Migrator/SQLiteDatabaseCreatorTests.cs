@@ -30,7 +30,7 @@ namespace Tests.Migrator
         public void CreatesMissingTablesWithStoreTypesKeysAndIdentityAndLeavesExistingOnes()
         {
             var file = Path.Combine(MigratorRun.NewTempFolder(), "creator.sqlite3");
-            using (var connection = new SQLiteConnection("Data Source=" + file + ";Enlist=False"))
+            using (var connection = new SQLiteConnection("Data Source=" + file))
             {
                 connection.Open();
                 new SQLiteCommand("CREATE TABLE [Items] ([Other] TEXT)", connection).ExecuteNonQuery();
