@@ -89,6 +89,9 @@ namespace Tests.Wcf
                 NetExamClientManager.Uninitalize(client);
             _factory.Abort();
             _host.Abort();
+            // вызовы через канал WCF в Mono оставляют в потоке теста окружающую транзакцию System.Transactions:
+            // иначе к ней присоединялись бы соединения следующих тестов этого потока
+            System.Transactions.Transaction.Current = null;
         }
     }
 }
