@@ -127,15 +127,17 @@ namespace Tests.Migrator
         }
 
         [Fact]
-        public void TheoryModeCopiesChaptersAndArticles()
+        public void TheoryModeCopiesChaptersAndArticlesAndDeletesTheGivenSource()
         {
             var folder = MigratorRun.NewTempFolder();
             var sdf = SdfSource.CopyTheory(Path.Combine(folder, "theory.sdf"));
             var target = Path.Combine(folder, "theory.sqlite3");
 
-            var (exitCode, output) = MigratorRun.Run("--mode", "theory", "--sdf", sdf, "--sqlite", target, "--show-log");
+            var (exitCode, output) = MigratorRun.Run("--mode", "theory", "--sdf", sdf, "--sqlite", target, "--show-log", "--delete-source");
 
             Assert.Equal(0, exitCode);
+            Assert.Contains("Удаление завершено", output);
+            Assert.Equal(new[] { target }, Directory.GetFiles(folder));
             Assert.Contains("Копируем главы теории. Обрабатываем запись 2 из 2", output);
             Assert.Contains("Копируем статьи теории. Обрабатываем запись 2 из 2", output);
             Assert.Equal(2, Count(target, "TheoryChapters", "name IN ('Глава 1', 'Глава 2')"));

@@ -346,7 +346,7 @@ namespace SSCEToSQLiteMigrator
             }
 
             Log("Удаляем исходную базу...");
-            File.Delete(Path.Combine(_databaseFolder, SsceDatabaseFile));
+            File.Delete(_sscePath);
             Log("Удаление завершено");
         }
 
