@@ -46,7 +46,7 @@ namespace NetExamServiceHost
             Console.WriteLine("NetExamService listens on {0}; Enter stops", address);
 
             Console.ReadLine();
-            host.Abort();
+            host.Close();
             Console.WriteLine("stopped");
             return 0;
         }

@@ -88,7 +88,8 @@ namespace Tests.Wcf
             foreach (var client in NetExamClientManager.Clients.ToList())
                 NetExamClientManager.Uninitalize(client);
             _factory.Abort();
-            _host.Abort();
+            // Close, а не Abort: Abort в Mono закрывает событие цикла приёма раньше, чем поток цикла его взводит
+            _host.Close();
             // вызовы через канал WCF в Mono оставляют в потоке теста окружающую транзакцию System.Transactions:
             // иначе к ней присоединялись бы соединения следующих тестов этого потока
             System.Transactions.Transaction.Current = null;
