@@ -65,10 +65,17 @@ namespace Tests.Infrastructure
             using (var db = new UserDatabase())
             {
                 Build(db.UnitOfWork);
-                var group = AddGroup("Г-1", Guid.NewGuid(), false, "Иванов", "Сидоров");
+                var instructors = new[] { new Instructor { Id = Guid.NewGuid(), Nick = "petrov" }, new Instructor { Id = Guid.NewGuid(), Nick = "other" } };
+                new InstructorRepository(db.UnitOfWork).BatchInsert(instructors);
+                var group = AddGroup("Г-1", instructors[0].Id, false, "Иванов", "Сидоров");
                 var question = new Question { Id = Guid.NewGuid(), Text = "?" };
                 new QuestionRepository(db.UnitOfWork).Insert(question);
                 new TestResultRepository(db.UnitOfWork).Insert(new TestResult { Id = Guid.NewGuid(), QuestionId = question.Id, StudentId = group.Students.First().Id });
+
+                // связи группы удаляются все, со вторым преподавателем тоже
+                _links.Insert(new InstructorsToGroupsLink { Id = Guid.NewGuid(), GroupsId = group.Id, InstructorsId = instructors[1].Id });
+                _links.DeleteByGroupId(group.Id);
+                Assert.Empty(_links.SelectAllFromUserDatabase());
 
                 _groups.DeleteSafe(group);
                 using (var other = db.UnitOfWorkFactory.Create())

@@ -110,6 +110,12 @@ namespace Tests.Infrastructure
             var given = new[] { _tickets.GenerateNewTicket(1), _tickets.GenerateNewTicket(0) };
             Assert.Equal(new[] { first, second }.OrderBy(t => t.Name), given.OrderBy(t => t.Name));
             Assert.Null(_tickets.GenerateNewTicket(5));
+
+            // после удаления и добавления билетов выдаются только существующие, и новый тоже
+            _tickets.Delete(first, true);
+            var third = _tickets.Upsert(new Ticket { Id = Guid.NewGuid(), Name = "И3", TestKind = 1, TestTypeId = _c.Id });
+            given = new[] { _tickets.GenerateNewTicket(1), _tickets.GenerateNewTicket(1) };
+            Assert.Equal(new[] { second, third }, given.OrderBy(t => t?.Name));
         }
 
         [Fact]

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity.Infrastructure;
 using System.Linq;
+using System.Threading;
+using System.Transactions;
 using Forward.NetExam.Infrastructure.Entities;
 using Forward.NetExam.Infrastructure.Repositories;
 using Forward.NetExam.Infrastructure.Services;
@@ -80,6 +83,39 @@ namespace Tests.Infrastructure
                 db.UnitOfWork.RollbackTransaction();
                 Assert.Equal(new[] { "kept" }, Stored(db));
                 Assert.Equal("kept", schools.SelectAllFromUserDatabase().Single().Name); // репозиторий видит новый контекст
+
+                // ошибка сохранения доходит до вызывающего
+                var duplicate = New("duplicate");
+                using (var other = db.UnitOfWorkFactory.Create())
+                    new SchoolRepository(other).Insert(new School { Id = duplicate.Id, Name = "first" });
+                Assert.Throws<DbUpdateException>(() => schools.Insert(duplicate));
+                db.UnitOfWork.RollbackTransaction();
+
+                // единица работы, закрытая без commit и rollback, закрывает и свою транзакцию
+                using (var other = db.UnitOfWorkFactory.Create())
+                    other.StartTransaction();
+                Assert.Null(Transaction.Current);
+            }
+        }
+
+        [Fact]
+        public void Async_saves_of_two_databases_save_each_its_own_changes()
+        {
+            using (var db = new UserDatabase())
+            using (var second = db.UnitOfWorkFactory.Create())
+            {
+                var first = (Database)db.UnitOfWork.UserDatabase;
+                new SchoolRepository(db.UnitOfWork).Insert(New("A"), false);
+                new SchoolRepository(second).Insert(New("B"), false);
+                lock (first.Context) // сохранение первой базы ещё идёт, когда сохраняется вторая
+                {
+                    first.SaveChangesAsync();
+                    ((Database)second.UserDatabase).SaveChangesAsync();
+                }
+
+                for (var i = 0; i < 100 && Stored(db).Length < 2; i++)
+                    Thread.Sleep(100);
+                Assert.Equal(new[] { "A", "B" }, Stored(db));
             }
         }
 

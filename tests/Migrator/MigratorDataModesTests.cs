@@ -142,6 +142,13 @@ namespace Tests.Migrator
             Assert.Contains("Копируем статьи теории. Обрабатываем запись 2 из 2", output);
             Assert.Equal(2, Count(target, "TheoryChapters", "name IN ('Глава 1', 'Глава 2')"));
             Assert.Equal(2, Scalar(target, "SELECT COUNT(*) FROM TheoryArticles a JOIN TheoryChapters c ON a.chapter_id = c.id WHERE a.title = 'Статья ' || c.ordinal"));
+
+            // повторный перенос в ту же базу: записи уже есть, таблицы не копируются - ошибка, исходная база остаётся
+            SdfSource.CopyTheory(sdf);
+            (exitCode, output) = MigratorRun.Run("--mode", "theory", "--sdf", sdf, "--sqlite", target, "--delete-source");
+            Assert.Equal(1, exitCode);
+            Assert.Contains("При копировании данных возникли ошибки, исходная база не удалена", output);
+            Assert.True(File.Exists(sdf));
         }
 
         [Fact]

@@ -68,6 +68,9 @@ namespace SSCEToSQLiteMigrator
 
         private static bool _showLog;
 
+        // была ли ошибка при копировании таблиц: тогда исходная база не удаляется
+        private static bool _hasCopyErrors;
+
         #endregion
 
         #region Props
@@ -337,6 +340,9 @@ namespace SSCEToSQLiteMigrator
 
             Log($"Копирование завершено. Затрачено: {stopwatch.Elapsed}");
             stopwatch.Stop();
+
+            if (_hasCopyErrors)
+                throw new Exception("При копировании данных возникли ошибки, исходная база не удалена");
 
             // если задано удалить старую базу
             if (!deleteSource)
@@ -772,6 +778,7 @@ namespace SSCEToSQLiteMigrator
                 }
                 catch (DbException exception)
                 {
+                    _hasCopyErrors = true;
                     Log("Ошибка: " + exception.Message);
                 }
             }
@@ -854,6 +861,7 @@ namespace SSCEToSQLiteMigrator
                 }
                 catch (Exception exception)
                 {
+                    _hasCopyErrors = true;
                     Log(stageName == null
                         ? string.Empty
                         : $"{stageName}. Ошибка: {exception.Message}. {exception.InnerException?.Message}");
@@ -939,6 +947,7 @@ namespace SSCEToSQLiteMigrator
                 }
                 catch (Exception exception)
                 {
+                    _hasCopyErrors = true;
                     Log(string.IsNullOrEmpty(stageName)
                         ? string.Empty
                         : $"{stageName}. Ошибка: {exception.Message}. { exception.InnerException?.Message}");

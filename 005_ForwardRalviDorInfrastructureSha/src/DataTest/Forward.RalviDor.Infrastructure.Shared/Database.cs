@@ -17,12 +17,13 @@ namespace Forward.NetExam.Infrastructure.Shared
         private bool _isDisposed;
         private readonly List<Forward.Toolkit.WeakReference<IDbSetWrapper>> _wrappers = new List<Forward.Toolkit.WeakReference<IDbSetWrapper>>();
 
-        private readonly SaveChangesAsyncDelegate _saveChangesAsync = SaveChangesThread;
-        private static IAsyncResult _saveChangesAsyncResult;
-        private static bool _saveChangesQueue;
+        private readonly SaveChangesAsyncDelegate _saveChangesAsync;
+        private IAsyncResult _saveChangesAsyncResult;
+        private bool _saveChangesQueue;
 
         public Database(string connectionString)
         {
+            _saveChangesAsync = SaveChangesThread;
             _connectionString = connectionString;
             InitializeContext();
         }
@@ -62,11 +63,12 @@ namespace Forward.NetExam.Infrastructure.Shared
                 catch (Exception ex)
                 {
                     NLoggerWrapper.Exception(ex);
+                    throw;
                 }
             }
         }
 
-        private static void SaveChangesThread(Context context)
+        private void SaveChangesThread(Context context)
         {
             _saveChangesQueue = false;
             try
@@ -82,9 +84,10 @@ namespace Forward.NetExam.Infrastructure.Shared
             }
         }
 
-        private static void SaveChangesEnded(IAsyncResult ar)
+        private void SaveChangesEnded(IAsyncResult ar)
         {
-            if (!_saveChangesQueue) return;
+            lock (_saveChangesAsync)
+                if (!_saveChangesQueue) return;
 
             var context = ar.AsyncState as Context;
             if (context != null) SaveChangesThread(context);
@@ -92,9 +95,10 @@ namespace Forward.NetExam.Infrastructure.Shared
 
         public void SaveChangesAsync()
         {
-            if (_saveChangesAsyncResult == null || _saveChangesAsyncResult.IsCompleted)
-                _saveChangesAsyncResult = _saveChangesAsync.BeginInvoke(_context, SaveChangesEnded, _context);
-            else _saveChangesQueue = true;
+            lock (_saveChangesAsync)
+                if (_saveChangesAsyncResult == null || _saveChangesAsyncResult.IsCompleted)
+                    _saveChangesAsyncResult = _saveChangesAsync.BeginInvoke(_context, SaveChangesEnded, _context);
+                else _saveChangesQueue = true;
         }
 
         public void RollbackChanges()

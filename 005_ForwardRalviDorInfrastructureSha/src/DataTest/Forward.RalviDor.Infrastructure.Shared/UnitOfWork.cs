@@ -29,6 +29,7 @@ namespace Forward.NetExam.Infrastructure.Shared
             if (!_disposed)
                 if (disposing)
                 {
+                    _transaction?.Dispose();
                     _userDatabase.Dispose();
                 }
 

@@ -70,12 +70,16 @@ public class TicketService : ITicketService
             ticket.Id = _tickets.Insert(ticket, true);
             current = ticket;
         }
+        lock (_wrappers)
+            _wrappers.Clear();
         return current;
     }
 
     public void Delete(Ticket entityTicket, bool saveAutomatically)
     {
         _tickets.Delete(entityTicket, saveAutomatically);
+        lock (_wrappers)
+            _wrappers.Clear();
     }
 
     public void DeleteSafe(Ticket ticket)
@@ -90,6 +94,8 @@ public class TicketService : ITicketService
 
         _questionService.Value.DeleteAll(ticket.Questions, true);
         _tickets.Delete(ticket, true);
+        lock (_wrappers)
+            _wrappers.Clear();
     }
 
     public Ticket GenerateNewTicket(int ticketCategory, bool shuffle = true)

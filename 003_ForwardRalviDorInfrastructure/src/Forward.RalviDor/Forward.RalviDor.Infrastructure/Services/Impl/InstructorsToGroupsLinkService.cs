@@ -13,8 +13,7 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
 
         public void DeleteByGroupId(Guid groupId)
         {
-            var instructorsToGroupLink = SelectAllFromUserDatabase().FirstOrDefault(x => x.GroupsId == groupId);
-            if (instructorsToGroupLink != null)
+            foreach (var instructorsToGroupLink in SelectAllFromUserDatabase().Where(x => x.GroupsId == groupId).ToList())
             {
                 Delete(instructorsToGroupLink);
             }
