@@ -73,7 +73,7 @@ namespace RalviDor.DB.DatabaseDataSetTableAdapters
             };
         }
 
-        private static DbCommand CreateCommand(string text, int parameterCount)
+        private static SqlCeCommand CreateCommand(string text, int parameterCount)
         {
             var command = new SqlCeCommand { CommandText = text };
             for (var i = 1; i <= parameterCount; i++)

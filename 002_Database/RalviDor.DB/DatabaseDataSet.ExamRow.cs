@@ -22,7 +22,7 @@ namespace RalviDor.DB
 
             public int metodik => this.Field<int>("metodik");
 
-            public int errorCount => this.Field<int>("errorCount");
+            public int? errorCount => this.Field<int?>("errorCount");
 
             public int timeLimit => this.Field<int>("timeLimit");
         }

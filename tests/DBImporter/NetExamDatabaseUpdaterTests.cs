@@ -23,6 +23,8 @@ namespace Tests.DBImporter
             SdfFile.Insert(source, "Students", new { id = student, name = "Петров", groupId = group, code = 5, category_type = 2, IsArchive = false });
             SdfFile.Insert(source, "School", new { id = Guid.NewGuid(), name = "Автошкола" });
             SdfFile.Insert(source, "Exam", new { id = exam, instructor_id = teacher, dt = now, metodik = 1, errorCount = 2, timeLimit = 20 });
+            var examWithoutErrorCount = Guid.NewGuid();
+            SdfFile.Insert(source, "Exam", new { id = examWithoutErrorCount, instructor_id = teacher, dt = now, metodik = 1, timeLimit = 20 });
             SdfFile.Insert(source, "QuestionCategories", new { id = questionCategory, name = "Знаки", ordinal = 1 });
             SdfFile.Insert(source, "Images", new { id = image, bigImage = new byte[] { 1, 2 }, categoryId = questionCategory, IsUserOwner = true });
             SdfFile.Insert(source, "Tickets", new { id = ticket, name = "Мой билет", categoryId = oldCategory, isReadOnly = false, instructors_id = teacher, isArchive = false });
@@ -54,6 +56,7 @@ namespace Tests.DBImporter
             Assert.Equal(1L, SdfFile.Scalar(destination, "SELECT COUNT(*) FROM InstructorsToGroupsLinks"));
             Assert.Equal("Автошкола", SdfFile.Scalar(destination, "SELECT name FROM School"));
             Assert.Equal(2, SdfFile.Scalar(destination, "SELECT errorCount FROM Exam WHERE id = @p0", exam));
+            Assert.Equal(DBNull.Value, SdfFile.Scalar(destination, "SELECT errorCount FROM Exam WHERE id = @p0", examWithoutErrorCount));
             Assert.Equal(1L, SdfFile.Scalar(destination, "SELECT COUNT(*) FROM QuestionCategories"));
             Assert.Equal(1L, SdfFile.Scalar(destination, "SELECT COUNT(*) FROM Images WHERE smallImage IS NULL"));
             // билеты и вопросы пишутся архивными; вопрос с другим текстом заменён

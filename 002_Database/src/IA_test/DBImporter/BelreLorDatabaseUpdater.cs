@@ -130,7 +130,7 @@ namespace DBImporter
 
                 int count = PrevDBEntity.TestResults.Count();
                 int k = 0;
-                foreach (var testResult in PrevDBEntity.TestResults.AsParallel())
+                foreach (var testResult in PrevDBEntity.TestResults.ToList().AsParallel())
                 {
 
                     var newResult = new TestResult();
