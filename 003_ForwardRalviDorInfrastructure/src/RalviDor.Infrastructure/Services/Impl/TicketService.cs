@@ -93,9 +93,7 @@ public class TicketService : ITicketService
         }
 
         _questionService.Value.DeleteAll(ticket.Questions, true);
-        _tickets.Delete(ticket, true);
-        lock (_wrappers)
-            _wrappers.Clear();
+        Delete(ticket, true);
     }
 
     public Ticket GenerateNewTicket(int ticketCategory, bool shuffle = true)
