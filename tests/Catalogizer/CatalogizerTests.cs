@@ -11,6 +11,9 @@ namespace Tests.Catalogizer
     /// <summary>
     /// Правила каталогизатора, до которых не доходят тесты сервисов (Tests.Infrastructure.OfficialContentTests)
     /// </summary>
+    // в одной коллекции с OfficialContentTests: LiteDB строит отображение типа в общем BsonMapper.Global,
+    // и первое обращение к типу из двух потоков сразу не потокобезопасно
+    [Collection("Infrastructure")]
     public class CatalogizerTests : IDisposable
     {
         private readonly CatalogDatabases _databases = new CatalogDatabases();
