@@ -13,9 +13,9 @@ namespace NetExamService
     public delegate void ClinetDisconnect(NetExamClient client);
     public delegate void ClientWhoIs(global::NetExamClient.NetExamSrvClient.ClientInfo clientInfo);
     public delegate void ClientUpdate(NetExamClient client);
-    public delegate void ClientGetNewTicket(NetExamClient clinet);
+    public delegate void ClientGetNewTicket(NetExamClient client);
     public delegate void ClientGetNextRandomTicket(global::NetExamClient.NetExamSrvClient.ClientInfo clientInfo);
-    public delegate void ClientLearningCompleted(NetExamClient clinet, global::NetExamClient.NetExamSrvClient.LessonKind lKing);
+    public delegate void ClientLearningCompleted(NetExamClient client, global::NetExamClient.NetExamSrvClient.LessonKind lKind);
     public delegate void ClientTestiongStatusChanged(global::NetExamClient.NetExamSrvClient.ClientTestiongStatus status);
 
     public class NetExamClient
@@ -38,7 +38,7 @@ namespace NetExamService
 
         internal void RegisterCloseEvent()
         {
-            (_CallbackContract as ICommunicationObject).Closed += new EventHandler((server, e) => {
+            (_CallbackContract as ICommunicationObject).Closed += new EventHandler((sender, e) => {
                 NetExamClientManager.Uninitalize(this);
             });
         }
@@ -153,11 +153,11 @@ namespace NetExamService
             }
         }
 
-        internal static void ExecuteOnClientGetNewTicket(NetExamClient clinet)
+        internal static void ExecuteOnClientGetNewTicket(NetExamClient client)
         {
             if (OnClientGetNewTicket != null)
             {
-                OnClientGetNewTicket.Invoke(clinet);
+                OnClientGetNewTicket.Invoke(client);
             }
         }
 
