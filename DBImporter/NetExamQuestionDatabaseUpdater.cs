@@ -87,12 +87,12 @@ namespace DBImporter
             }
 
             Verbose("Копирование категорий вопросов");
-            foreach (var prevQuestionCategoryId in oldEntities.QuestionCategories)
+            foreach (var prevQuestionCategory in oldEntities.QuestionCategories)
             {
                 var newQuestionCategery = new RalviDor.DB.QuestionCategories();
-                newQuestionCategery.id = prevQuestionCategoryId.id;
-                newQuestionCategery.name = prevQuestionCategoryId.name;
-                newQuestionCategery.ordinal = prevQuestionCategoryId.ordinal;
+                newQuestionCategery.id = prevQuestionCategory.id;
+                newQuestionCategery.name = prevQuestionCategory.name;
+                newQuestionCategery.ordinal = prevQuestionCategory.ordinal;
                 newEntities.QuestionCategories.AddObject(newQuestionCategery);
                 newEntities.SaveChanges();
             }
