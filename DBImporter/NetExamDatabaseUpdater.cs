@@ -228,7 +228,7 @@ namespace DBImporter
             LogManager.GetCurrentClassLogger().Trace("FindQuestionInNewDatabaseOrCopyFromOld");
             var prevQuestion = prevEntity.Questions.FirstOrDefault(question => question.id == question_id);
             TicketCategory c = prevQuestion.Ticket.TicketCategory;
-            TicketCategory category = newEntity.TicketCategories.FirstOrDefault(category1 => category1.name == c.name);
+            TicketCategory category = newEntity.TicketCategories.FirstOrDefault(newCategory => newCategory.name == c.name);
             if (category == null)
             {
                 category = this.CopyTicketCategoryFrom(newEntity, c);
@@ -270,7 +270,7 @@ namespace DBImporter
             LogManager.GetCurrentClassLogger().Trace("FindTicketInNewDatabaseOrCopyFromOld");
             Ticket prevTicket = prevEntity.Tickets.Single(ticket => ticket.id == Ticket_id);
             TicketCategory c = prevTicket.TicketCategory;
-            TicketCategory category = newEntity.TicketCategories.FirstOrDefault(category1 => category1.name == c.name);
+            TicketCategory category = newEntity.TicketCategories.FirstOrDefault(newCategory => newCategory.name == c.name);
             if (category == null)
             {
                 category = this.CopyTicketCategoryFrom(newEntity, c);
@@ -282,7 +282,7 @@ namespace DBImporter
             var instructor_id = prevTicket.instructors_id;
             var allTickets = newEntity.Tickets.ToList();
             allTickets.ToString();
-            Ticket ticket = newEntity.Tickets.FirstOrDefault(ticket1 => ticket1.name == ticketName && ticket1.TicketCategory.name == needCatName && ticket1.isReadOnly == need_readOnly && (ticket1.instructors_id == null ? instructor_id == null : ticket1.instructors_id == instructor_id));
+            Ticket ticket = newEntity.Tickets.FirstOrDefault(newTicket => newTicket.name == ticketName && newTicket.TicketCategory.name == needCatName && newTicket.isReadOnly == need_readOnly && (newTicket.instructors_id == null ? instructor_id == null : newTicket.instructors_id == instructor_id));
             if (ticket == null)
             {
                 ticket = this.CopyTicketFrom(newEntity, prevEntity, prevTicket);
@@ -299,8 +299,8 @@ namespace DBImporter
             if (cur == null)
             {
                 cur = prevCategory;
-                RalviDor.DB.QuestionCategory cc= new QuestionCategory() { id = prevCategory.id, name = prevCategory.name, ordinal = prevCategory.ordinal };
-                newEntity.QuestionCategories.AddObject(cc);
+                RalviDor.DB.QuestionCategory newCategory= new QuestionCategory() { id = prevCategory.id, name = prevCategory.name, ordinal = prevCategory.ordinal };
+                newEntity.QuestionCategories.AddObject(newCategory);
                 newDB.Entity.SaveChanges();
             }
 
@@ -327,34 +327,34 @@ namespace DBImporter
             LogManager.GetCurrentClassLogger().Trace("FindAnswerInNewDatabaseOrCopyFromOld");
             var prevAnswer = prevEntity.Answers.SingleOrDefault(answer => answer.id == answer_id);
             TicketCategory c = prevAnswer.Question.Ticket.TicketCategory;
-            TicketCategory category = newEntity.TicketCategories.SingleOrDefault(category1 => category1.name == c.name);
+            TicketCategory category = newEntity.TicketCategories.SingleOrDefault(newCategory => newCategory.name == c.name);
             if (category == null)
             {
                 category = this.CopyTicketCategoryFrom(newEntity, c);
             }
 
-            Ticket ticket = newEntity.Tickets.SingleOrDefault(ticket1 => ticket1.name == prevAnswer.Question.Ticket.name && ticket1.categoryId == category.id && ticket1.isReadOnly == prevAnswer.Question.Ticket.isReadOnly && (ticket1.instructors_id == null ? prevAnswer.Question.Ticket.instructors_id == null : ticket1.instructors_id == prevAnswer.Question.Ticket.instructors_id));
+            Ticket ticket = newEntity.Tickets.SingleOrDefault(newTicket => newTicket.name == prevAnswer.Question.Ticket.name && newTicket.categoryId == category.id && newTicket.isReadOnly == prevAnswer.Question.Ticket.isReadOnly && (newTicket.instructors_id == null ? prevAnswer.Question.Ticket.instructors_id == null : newTicket.instructors_id == prevAnswer.Question.Ticket.instructors_id));
             if (ticket == null)
             {
                 ticket = this.CopyTicketFrom(newEntity, prevEntity, prevAnswer.Question.Ticket);
             }
 
-            Question question_ = null;
+            Question newQuestion = null;
             foreach (var q in ticket.Questions)
             {
                 if (q.text == prevAnswer.Question.text)
                 {
-                    question_ = q;
+                    newQuestion = q;
                     break;
                 }
             }
-            if (question_ == null)
+            if (newQuestion == null)
             {
-                question_ = this.CopyQuestionFrom(newEntity, prevEntity, prevAnswer.Question);
+                newQuestion = this.CopyQuestionFrom(newEntity, prevEntity, prevAnswer.Question);
             }
 
             Answer answer = null;
-            foreach (var a in question_.Answers)
+            foreach (var a in newQuestion.Answers)
             {
                 if (a.text == prevAnswer.text && a.isCorrect == prevAnswer.isCorrect)
                 {
