@@ -58,7 +58,7 @@ namespace SSCEToSQLiteMigrator
         private const string UserTheoryMode = "theory";
 
         private const string AllFromBranchesMode = "all-b";
-        private const string PatcFromBrancheshMode = "patch-b";
+        private const string PatchFromBranchesMode = "patch-b";
 
         private const string CreateEmptyTicketsDbMode = "empty-tickets";
         private const string MigrateSettingsMode = "settings";
@@ -155,7 +155,7 @@ namespace SSCEToSQLiteMigrator
                             PatchMode,
                             UserTheoryMode,
                             AllFromBranchesMode,
-                            PatcFromBrancheshMode,
+                            PatchFromBranchesMode,
                             CreateEmptyTicketsDbMode,
                             MigrateSettingsMode
                         };
@@ -188,7 +188,7 @@ namespace SSCEToSQLiteMigrator
             }
 
             // если режим для миграции при патче, то заменяем режим на полный и работаем с новыми путями
-            if (mode == PatchMode || mode == PatcFromBrancheshMode)
+            if (mode == PatchMode || mode == PatchFromBranchesMode)
             {
                 Log("Производим миграцию базы при обновлении приложения");
 
