@@ -331,7 +331,7 @@ namespace SSCEToSQLiteMigrator
             var stopwatch = new Stopwatch();
 
             Log("Проверяем версию SqlCompact базы");
-            TryUpgradeCqlCeTo40();
+            TryUpgradeSqlCeTo40();
 
             // переносим данные
             Log($"Начинаем копировать данные из {_sscePath} в {_sqlitePath}");
@@ -1003,7 +1003,7 @@ namespace SSCEToSQLiteMigrator
             return instance;
         }
 
-        private static void TryUpgradeCqlCeTo40(bool attemptApplied = false)
+        private static void TryUpgradeSqlCeTo40(bool attemptApplied = false)
         {
             try
             {
@@ -1023,7 +1023,7 @@ namespace SSCEToSQLiteMigrator
                 var engine = new SqlCeEngine(SsceConnectionString);
                 engine.Upgrade();
 
-                TryUpgradeCqlCeTo40(true);
+                TryUpgradeSqlCeTo40(true);
             }
         }
 

@@ -159,7 +159,7 @@ namespace Tests.Migrator
 
             Assert.Equal(1, exitCode);
             Assert.Matches(@"System\.Data\.SqlServerCe\.SqlCeException.*: The database file cannot be found\.", output);
-            Assert.Matches(@"at System\.Data\.SqlServerCe\.SqlCeEngine\.Upgrade .*\n.*at SSCEToSQLiteMigrator\.Program\.TryUpgradeCqlCeTo40", output);
+            Assert.Matches(@"at System\.Data\.SqlServerCe\.SqlCeEngine\.Upgrade .*\n.*at SSCEToSQLiteMigrator\.Program\.TryUpgradeSqlCeTo40", output);
             Assert.DoesNotContain("Начинаем копировать", output);
             Assert.False(File.Exists(Path.Combine(folder, "t.sqlite3")));
         }
