@@ -58,7 +58,7 @@ namespace SSCEToSQLiteMigrator
         private const string UserTheoryMode = "theory";
 
         private const string AllFromBranchesMode = "all-b";
-        private const string PatcFromBrancheshMode = "patch-b";
+        private const string PatchFromBranchesMode = "patch-b";
 
         private const string CreateEmptyTicketsDbMode = "empty-tickets";
         private const string MigrateSettingsMode = "settings";
@@ -155,7 +155,7 @@ namespace SSCEToSQLiteMigrator
                             PatchMode,
                             UserTheoryMode,
                             AllFromBranchesMode,
-                            PatcFromBrancheshMode,
+                            PatchFromBranchesMode,
                             CreateEmptyTicketsDbMode,
                             MigrateSettingsMode
                         };
@@ -188,7 +188,7 @@ namespace SSCEToSQLiteMigrator
             }
 
             // если режим для миграции при патче, то заменяем режим на полный и работаем с новыми путями
-            if (mode == PatchMode || mode == PatcFromBrancheshMode)
+            if (mode == PatchMode || mode == PatchFromBranchesMode)
             {
                 Log("Производим миграцию базы при обновлении приложения");
 
@@ -331,7 +331,7 @@ namespace SSCEToSQLiteMigrator
             var stopwatch = new Stopwatch();
 
             Log("Проверяем версию SqlCompact базы");
-            TryUpgradeCqlCeTo40();
+            TryUpgradeSqlCeTo40();
 
             // переносим данные
             Log($"Начинаем копировать данные из {_sscePath} в {_sqlitePath}");
@@ -1003,7 +1003,7 @@ namespace SSCEToSQLiteMigrator
             return instance;
         }
 
-        private static void TryUpgradeCqlCeTo40(bool attemptApplied = false)
+        private static void TryUpgradeSqlCeTo40(bool attemptApplied = false)
         {
             try
             {
@@ -1023,7 +1023,7 @@ namespace SSCEToSQLiteMigrator
                 var engine = new SqlCeEngine(SsceConnectionString);
                 engine.Upgrade();
 
-                TryUpgradeCqlCeTo40(true);
+                TryUpgradeSqlCeTo40(true);
             }
         }
 
