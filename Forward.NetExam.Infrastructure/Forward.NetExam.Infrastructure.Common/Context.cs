@@ -85,7 +85,7 @@ namespace Forward.NetExam.Infrastructure.Common
 
         public override int SaveChanges()
         {
-            // Certain modification cause the Entity Famreaowk proxy to automatically close the existing connection
+            // Certain modification cause the Entity Framework proxy to automatically close the existing connection
             // and select a new one.  If the connection was open before it has to remain open otherwise an error is thrown
             // because the same transaction is used throughout
             if (Database.Connection.Return(x => x.State == ConnectionState.Open, false) == false)
