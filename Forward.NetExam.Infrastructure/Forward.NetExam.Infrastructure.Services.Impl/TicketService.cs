@@ -147,7 +147,7 @@ public class TicketService : ITicketService
 
         result.AddRange(sections.AsValueEnumerable()
             .SelectMany(section => section.Tests,
-                (section, test) => (Test: test, SectionId: ((VersioningObjectBase<Section>)section).StableId))
+                (section, test) => (Test: test, SectionId: section.StableId))
             .Select(pair => TicketExtensions.ToDomainTicketWithQuestions(pair.Test, pair.SectionId))
             .ToArray());
 
