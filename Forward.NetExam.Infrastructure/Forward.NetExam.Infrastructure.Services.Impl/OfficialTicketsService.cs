@@ -72,9 +72,9 @@ internal class OfficialTicketsService : IOfficialTicketsService
             return _availableTestTypesCache;
         }
 
-        var TrainsAndPipelinesTicketCategoryIdList = GetCategoryList().Select(c => c.Id).ToList();
+        var ticketCategoryIdList = GetCategoryList().Select(c => c.Id).ToList();
 
-        _availableTestTypesCache = GetAvailableTestTypesByCategories(TrainsAndPipelinesTicketCategoryIdList);
+        _availableTestTypesCache = GetAvailableTestTypesByCategories(ticketCategoryIdList);
 
         return _availableTestTypesCache;
     }
@@ -95,7 +95,7 @@ internal class OfficialTicketsService : IOfficialTicketsService
     
     private List<TestType> GetAvailableTestTypesByCategories(List<Guid> categories)
     {
-        var availableTicketCategoriesIds = _testTypeToTicketCategoryRepository.SelectAllFromUserDatabase()
+        var categoryTestTypeIds = _testTypeToTicketCategoryRepository.SelectAllFromUserDatabase()
             .Where(tttc => categories.Contains(tttc.TicketCategoryId))
             .Select(s => s.TestTypeId)
             .Distinct()
@@ -111,7 +111,7 @@ internal class OfficialTicketsService : IOfficialTicketsService
             .Select(testType => testType.Id)
             .ToList();
 
-        var availableTestTypeIds = availableTicketCategoriesIds.Intersect(availableSharedTestTypeIds).ToList();
+        var availableTestTypeIds = categoryTestTypeIds.Intersect(availableSharedTestTypeIds).ToList();
 
         var sortedTestTypes = _testTypeRepository.SelectAllFromUserDatabase()
             .Where(tt => availableTestTypeIds.Contains(tt.Id))
