@@ -5,7 +5,7 @@ using Data = Forward.Utilities.Catalogizer.Data;
 namespace Forward.NetExam.Infrastructure.Extensions {
     public static class QuestionExtensions {
         public static Question ToDomainQuestion(this Utilities.Catalogizer.Data.Question question, int ordinalNum, Ticket ticket = null) {
-            var domainQuestion = new Question {
+            return new Question {
                 Id = question.StableId,
                 Ticket = ticket,
                 TicketId = ticket?.Id,
@@ -15,8 +15,6 @@ namespace Forward.NetExam.Infrastructure.Extensions {
                 ImageId = question.ImageInfoId,
                 OriginalNum = ordinalNum
             };
-
-            return domainQuestion;
         }
     }
 }

@@ -113,13 +113,11 @@ internal class OfficialTicketsService : IOfficialTicketsService
 
         var availableTestTypeIds = categoryTestTypeIds.Intersect(availableSharedTestTypeIds).ToList();
 
-        var sortedTestTypes = _testTypeRepository.SelectAllFromUserDatabase()
+        return _testTypeRepository.SelectAllFromUserDatabase()
             .Where(tt => availableTestTypeIds.Contains(tt.Id))
             .ToArray()
             .OrderBy(testType => availableTestTypeNames.IndexOf(testType.Name))
             .ToList();
-
-        return sortedTestTypes;
     }
 
     public TicketCategory GetTicketCategoryByTestTypeId(Guid testTypeId)
@@ -140,9 +138,7 @@ internal class OfficialTicketsService : IOfficialTicketsService
             throw new Exception("Одному разделу соответствует несколько категорий!");
         }
 
-        var ticketCategory = _ticketCategoryRepository.SelectAllFromUserDatabase()
+        return _ticketCategoryRepository.SelectAllFromUserDatabase()
             .First(tc => ticketCategoriesIds.FirstOrDefault() == tc.Id);
-
-        return ticketCategory;
     }
 }

@@ -59,13 +59,12 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
             var aggregateSectionList = _catalogizer
                 .GetAggregateSectionListWithAggregateThemesAsync(testTypes.ToList()).GetAwaiter().GetResult();
 
-            var questionCategories = aggregateSectionList.AsValueEnumerable()
+            return aggregateSectionList.AsValueEnumerable()
                 .SelectMany(aggregateSection => aggregateSection.Tests,
                     (section, test) => (test, section.StableId))
                 .Select((pair, i) => pair.test.ToQuestionCategory(pair.StableId, i))
                 .Where(theme => theme != null)
                 .ToList();
-            return questionCategories;
         }
 
         private Guid[] GetTestTypesIdList()

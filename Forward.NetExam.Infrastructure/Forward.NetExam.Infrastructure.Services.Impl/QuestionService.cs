@@ -113,11 +113,9 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
         {
             var ticket = _catalogizer.GetTicketBySectionAsync(testTypeId, ticketId).GetAwaiter().GetResult()
                 .ToDomainTicketWithoutQuestions(testTypeId);
-            var tempQuestions =
+            var questions =
                 _catalogizer.GetQuestionListFromTicketBySectionIdAsync(ticket.TestTypeId, ticket.Id).GetAwaiter().GetResult();
-            var questions = tempQuestions.Select((question, i) => question.ToDomainQuestion(i, ticket));
-
-            return questions;
+            return questions.Select((question, i) => question.ToDomainQuestion(i, ticket));
         }
 
         public IEnumerable<Question> GetUserQuestionsByIds(IEnumerable<Guid> ids)
