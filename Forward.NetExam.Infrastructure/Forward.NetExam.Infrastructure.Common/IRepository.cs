@@ -9,19 +9,19 @@ namespace Forward.NetExam.Infrastructure.Common
 		IQueryable<TEntity> SelectAllFromUserDatabase();
 		
 		TKey Insert(TEntity entity, bool saveAutomatically = true);
-		void BatchInsert(IEnumerable<TEntity> entity, bool saveAutomatically = true);
+		void BatchInsert(IEnumerable<TEntity> entities, bool saveAutomatically = true);
 		
 		TEntity Get(TKey id);
 		
 		void Update(TEntity entity, bool saveAutomatically = true);
 
-		TKey Delete(TKey entity, bool saveAutomatically = true);
+		TKey Delete(TKey id, bool saveAutomatically = true);
 		TKey Delete(TEntity entity, bool saveAutomatically = true);
 		void DeleteAll(IEnumerable<TEntity> entities, bool saveAutomatically = true);
 		
 		void Upsert(TEntity entity, bool saveAutomatically = true);
 
 		bool Exists(TEntity entity);
-		bool Exists(TKey entity);
+		bool Exists(TKey id);
 	}
 }

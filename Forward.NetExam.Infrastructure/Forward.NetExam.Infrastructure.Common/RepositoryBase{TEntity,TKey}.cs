@@ -30,9 +30,9 @@ namespace Forward.NetExam.Infrastructure.Common
 			return entity.Id;
 		}
 
-		public virtual void BatchInsert(IEnumerable<TEntity> entity, bool saveAutomatically = true)
+		public virtual void BatchInsert(IEnumerable<TEntity> entities, bool saveAutomatically = true)
 		{
-			foreach (var item in entity)
+			foreach (var item in entities)
 				_dbSet.Add(item);
 			Save(saveAutomatically);
 		}
@@ -56,13 +56,13 @@ namespace Forward.NetExam.Infrastructure.Common
 			Save(saveAutomatically);
 		}
 
-		public virtual TKey Delete(TKey entity, bool saveAutomatically = true)
+		public virtual TKey Delete(TKey id, bool saveAutomatically = true)
 		{
-			var current = Get(entity);
+			var current = Get(id);
 			if (current != null)
 				_dbSet.Remove(current);
 			Save(saveAutomatically);
-			return entity;
+			return id;
 		}
 
 		public virtual TKey Delete(TEntity entity, bool saveAutomatically = true)
@@ -89,7 +89,7 @@ namespace Forward.NetExam.Infrastructure.Common
 
 		public bool Exists(TEntity entity) => Exists(entity.Id);
 
-		public bool Exists(TKey entity) => Get(entity) != null;
+		public bool Exists(TKey id) => Get(id) != null;
 
 		private void Save(bool saveAutomatically)
 		{
