@@ -10,18 +10,18 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
         public ExamStudentService(IRepository<ExamStudent> repository, IUnitOfWork unitOfWork) : base(repository, unitOfWork)
         {
         }
-        public ExamStudent Upsert(ExamStudent x)
+        public ExamStudent Upsert(ExamStudent examStudent)
         {
-            if (Repository.SelectAllFromUserDatabase().FirstOrDefault(es => es.Id == x.Id) == null)
+            if (Repository.SelectAllFromUserDatabase().FirstOrDefault(es => es.Id == examStudent.Id) == null)
             {
-                x.Id = Insert(x);
-                return x;
+                examStudent.Id = Insert(examStudent);
+                return examStudent;
 
             }
-            if (x.GetType() == typeof(ExamStudent))
+            if (examStudent.GetType() == typeof(ExamStudent))
             {
-                Repository.Update(x);
-                return x;
+                Repository.Update(examStudent);
+                return examStudent;
             }
             throw new NotSupportedException();
         }

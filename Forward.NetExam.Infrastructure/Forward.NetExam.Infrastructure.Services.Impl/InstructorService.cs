@@ -40,10 +40,10 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
         /// <summary>
         /// Проверяет, есть ли другой пользователь с таким же ником
         /// </summary>
-        public bool UserExists(string login, Guid guid)
+        public bool UserExists(string login, Guid userId)
         {
             login = login.Trim().ToUpper();
-            return SelectAllFromUserDatabase().Any(u => u.Nick.Trim().ToUpper() == login && guid != u.Id);
+            return SelectAllFromUserDatabase().Any(u => u.Nick.Trim().ToUpper() == login && userId != u.Id);
         }
 
         public Instructor TryLogin(string login, string password, UserTypesEnum userType)

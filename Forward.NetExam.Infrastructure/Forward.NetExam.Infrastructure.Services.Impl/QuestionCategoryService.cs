@@ -22,13 +22,13 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
         private readonly ISelfPropelledMultiDatabaseReadOnlyCatalogizer _catalogizer;
 
         public QuestionCategoryService(IRepository<QuestionCategory> questionCategoryRepository,
-            IFactory<IOfficialTicketsService> officialTicketsService, IRepository<Entities.Image> imagesRepository,
+            IFactory<IOfficialTicketsService> officialTicketsServiceFactory, IRepository<Entities.Image> imagesRepository,
             ISelfPropelledMultiDatabaseReadOnlyCatalogizer catalogizer)
         {
             _questionCategoryRepository = questionCategoryRepository;
             _imagesRepository = imagesRepository;
             _catalogizer = catalogizer;
-            _officialTicketsService = new Lazy<IOfficialTicketsService>(officialTicketsService.Create);
+            _officialTicketsService = new Lazy<IOfficialTicketsService>(officialTicketsServiceFactory.Create);
         }
 
         public List<QuestionCategory> GetSubjectList()

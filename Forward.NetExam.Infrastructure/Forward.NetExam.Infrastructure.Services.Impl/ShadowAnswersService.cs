@@ -12,21 +12,21 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
         }
 
 
-        public ShadowAnswer Upsert(ShadowAnswer x)
+        public ShadowAnswer Upsert(ShadowAnswer answer)
         {
-            if (Repository.SelectAllFromUserDatabase().FirstOrDefault(sa => sa.Id == x.Id) == null)
+            if (Repository.SelectAllFromUserDatabase().FirstOrDefault(sa => sa.Id == answer.Id) == null)
             {
-                x.Id = Insert(x);
+                answer.Id = Insert(answer);
             }
             else
             {
-                if (x.GetType() != typeof(ShadowAnswer))
+                if (answer.GetType() != typeof(ShadowAnswer))
                     throw new NotImplementedException();
 
-                Repository.Update(x);
+                Repository.Update(answer);
             }
 
-            return x;
+            return answer;
         }
     }
 }

@@ -129,9 +129,9 @@ public class TicketService : ITicketService
         }
     }
 
-    private Guid GetCategoryGuid(int id)
+    private Guid GetCategoryGuid(int ticketCategory)
     {
-        var ticketCategoryOrdNum = id <= 1 ? 1 : id < 7 ? 2 : id < 10 ? 3 : 4;
+        var ticketCategoryOrdNum = ticketCategory <= 1 ? 1 : ticketCategory < 7 ? 2 : ticketCategory < 10 ? 3 : 4;
         var category = _officialTicketsService.Value.GetCategoryList()
             .FirstOrDefault(tc => tc.OrdinalNum == ticketCategoryOrdNum);
         return NullObject.Return(category, x => x.Id, default(Guid));
@@ -186,10 +186,10 @@ public class TicketService : ITicketService
         return _tickets.SelectAllFromUserDatabase().Where(tkt => ids.Contains(tkt.Id));
     }
 
-    public IEnumerable<Ticket> GetTicketsByAnswerId(Guid answer)
+    public IEnumerable<Ticket> GetTicketsByAnswerId(Guid answerId)
     {
         return _tickets.SelectAllFromUserDatabase()
-            .Where(t => t.Questions.Any(q => q.Answers.Any(roa => roa.Id == answer)));
+            .Where(t => t.Questions.Any(q => q.Answers.Any(roa => roa.Id == answerId)));
     }
 
     private class Wrapper

@@ -8,6 +8,6 @@ namespace Forward.NetExam.Infrastructure.Services
 		  IService<ExamStudent>
 		, IService<IRepository<ExamStudent>, ExamStudent, Guid>
 	{
-		ExamStudent Upsert(ExamStudent x);
+		ExamStudent Upsert(ExamStudent examStudent);
 	}
 }

@@ -8,11 +8,11 @@ public interface IImagesService
 {
 	Image GetByName(String name);
 
-	IEnumerable<Guid> GetUserImagesGuidsByQuestionCategories(IEnumerable<Guid> categoryId);
+	IEnumerable<Guid> GetUserImagesGuidsByQuestionCategories(IEnumerable<Guid> categoryIds);
 
 	IEnumerable<Guid> GetStandardImagesGuidsByQuestionCategories(IEnumerable<Guid> categoryIds);
 
-	Image GetUserImageOrDefault(Guid? image);
+	Image GetUserImageOrDefault(Guid? imageId);
 	
 	/// <summary>
 	/// Возвращает превью изображений из базы данных со стандартными вопросами

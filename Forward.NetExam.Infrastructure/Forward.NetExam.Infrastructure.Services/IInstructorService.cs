@@ -7,7 +7,7 @@ namespace Forward.NetExam.Infrastructure.Services
 {
 	public interface IInstructorService
 	{
-		Boolean UserExists(String p, Guid guid);
+		Boolean UserExists(String login, Guid userId);
 
 		Instructor TryLogin(string login, string password, UserTypesEnum userType);
 

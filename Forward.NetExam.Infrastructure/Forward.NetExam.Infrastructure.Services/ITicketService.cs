@@ -23,7 +23,7 @@ namespace Forward.NetExam.Infrastructure.Services
 		
 		IEnumerable<Ticket> GetTicketsByIds(IEnumerable<Guid> ids);
 
-		IEnumerable<Ticket> GetTicketsByAnswerId(Guid answer);
+		IEnumerable<Ticket> GetTicketsByAnswerId(Guid answerId);
 
 		Ticket GetOfficialTicketsById(Guid testTypeId, Guid id);
 	}
