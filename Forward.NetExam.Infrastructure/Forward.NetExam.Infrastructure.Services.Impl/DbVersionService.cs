@@ -38,13 +38,13 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
             {
                 try
                 {
-                    var query =
+                    var latest =
                         Repository.SelectAllFromUserDatabase()
                             .Where(x => x.UpdateTime != null)
                             .OrderByDescending(x => x.UpdateTime)
                             .Select(x => new {x.Version, x.ContentVersion})
                             .First();
-                    return Tuple.Create(query.Version, query.ContentVersion);
+                    return Tuple.Create(latest.Version, latest.ContentVersion);
                 }
                 catch
                 {

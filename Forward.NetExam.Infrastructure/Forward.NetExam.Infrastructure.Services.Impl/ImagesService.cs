@@ -84,9 +84,9 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
         public IDictionary<Guid, byte[]> GetOfficialSmallImages(IEnumerable<(Guid TestTypeId, Guid ImageId)> imageIdPairs)
         {
             var imagesResult = new Dictionary<Guid, byte[]>();
-            foreach (var p in imageIdPairs.AsValueEnumerable().GroupBy(p => p.TestTypeId, p => p.ImageId).ToList())
+            foreach (var group in imageIdPairs.AsValueEnumerable().GroupBy(p => p.TestTypeId, p => p.ImageId).ToList())
         {
-                var imageList = _imageLoaderService.LoadImageListAsync(p.Key, p.ToList(), EImageSize.Size50).GetAwaiter().GetResult();
+                var imageList = _imageLoaderService.LoadImageListAsync(group.Key, group.ToList(), EImageSize.Size50).GetAwaiter().GetResult();
                 foreach (var image in imageList.AsValueEnumerable().Where(image => image.Data != null))
                 {
                     imagesResult[image.Id] = image.Data;

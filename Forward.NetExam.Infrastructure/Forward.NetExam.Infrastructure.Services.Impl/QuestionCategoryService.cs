@@ -35,9 +35,9 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
         {
             var themes = new List<QuestionCategory>();
 
-            var tempTestTypes = GetTestTypesIdList();
+            var testTypeIds = GetTestTypesIdList();
 
-            var themesByTestTypes = GetOfficialQuestionCategories(tempTestTypes);
+            var themesByTestTypes = GetOfficialQuestionCategories(testTypeIds);
 
             themes.AddRange(themesByTestTypes);
 
