@@ -22,22 +22,22 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
         private readonly ISelfPropelledMultiDatabaseReadOnlyCatalogizer _catalogizer;
 
         public QuestionCategoryService(IRepository<QuestionCategory> questionCategoryRepository,
-            IFactory<IOfficialTicketsService> officialTicketsService, IRepository<Entities.Image> imagesRepository,
+            IFactory<IOfficialTicketsService> officialTicketsServiceFactory, IRepository<Entities.Image> imagesRepository,
             ISelfPropelledMultiDatabaseReadOnlyCatalogizer catalogizer)
         {
             _questionCategoryRepository = questionCategoryRepository;
             _imagesRepository = imagesRepository;
             _catalogizer = catalogizer;
-            _officialTicketsService = new Lazy<IOfficialTicketsService>(officialTicketsService.Create);
+            _officialTicketsService = new Lazy<IOfficialTicketsService>(officialTicketsServiceFactory.Create);
         }
 
         public List<QuestionCategory> GetSubjectList()
         {
             var themes = new List<QuestionCategory>();
 
-            var tempTestTypes = GetTestTypesIdList();
+            var testTypeIds = GetTestTypesIdList();
 
-            var themesByTestTypes = GetOfficialQuestionCategories(tempTestTypes);
+            var themesByTestTypes = GetOfficialQuestionCategories(testTypeIds);
 
             themes.AddRange(themesByTestTypes);
 
@@ -59,13 +59,12 @@ namespace Forward.NetExam.Infrastructure.Services.Impl
             var aggregateSectionList = _catalogizer
                 .GetAggregateSectionListWithAggregateThemesAsync(testTypes.ToList()).GetAwaiter().GetResult();
 
-            var questionCategories = aggregateSectionList.AsValueEnumerable()
+            return aggregateSectionList.AsValueEnumerable()
                 .SelectMany(aggregateSection => aggregateSection.Tests,
                     (section, test) => (test, section.StableId))
                 .Select((pair, i) => pair.test.ToQuestionCategory(pair.StableId, i))
                 .Where(theme => theme != null)
                 .ToList();
-            return questionCategories;
         }
 
         private Guid[] GetTestTypesIdList()
