@@ -153,7 +153,7 @@ namespace DBImporter
         }
         private void SyncDatabaseCommandHandler(object o)
         {
-            if (System.IO.Path.GetFullPath(_destinationFile) == System.IO.Path.GetFullPath(_sourceFile))
+            if (string.Equals(System.IO.Path.GetFullPath(_destinationFile), System.IO.Path.GetFullPath(_sourceFile), StringComparison.OrdinalIgnoreCase))
             {
                 MessageBox.Show("Выберите разные файлы в качестве исходной и целевой базы данных.", "Некорректные входные значения.", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 return;

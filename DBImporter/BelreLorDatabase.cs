@@ -79,7 +79,7 @@ namespace DBImporter
         {
             if (Version < 1)
             {
-                DbCommand cmd = m_connection.StoreConnection.CreateCommand();
+                using DbCommand cmd = m_connection.StoreConnection.CreateCommand();
                 try
                 {
                     using (DbTransaction trans = m_connection.StoreConnection.BeginTransaction())

@@ -17,15 +17,21 @@ namespace DBImporter
 
         public void Update(string destinationDatabaseFile, string sourceDatabaseFile)
         {
-            newDB = new BelreLorDatabase(destinationDatabaseFile);
-            newDB.Open();
+            try
+            {
+                newDB = new BelreLorDatabase(destinationDatabaseFile);
+                newDB.Open();
 
-            prevDB = new BelreLorDatabase(sourceDatabaseFile);
-            prevDB.Open();
+                prevDB = new BelreLorDatabase(sourceDatabaseFile);
+                prevDB.Open();
 
-            StoreDatabaseTo(newDB, prevDB);
-            newDB.Close();
-            prevDB.Close();
+                StoreDatabaseTo(newDB, prevDB);
+            }
+            finally
+            {
+                newDB?.Close();
+                prevDB?.Close();
+            }
         }
 
         private void StoreDatabaseTo(Database newDB, Database prevDB)

@@ -39,7 +39,7 @@ namespace DBImporter {
         protected override void _upgrade()
         {
             if(Version < 1) {
-                var command = m_connection.StoreConnection.CreateCommand();
+                using var command = m_connection.StoreConnection.CreateCommand();
 
                 try {
                     using (var transaction = m_connection.StoreConnection.BeginTransaction()) {

@@ -21,15 +21,20 @@ namespace DBImporter
         {
             DatabaseDataSet set = LoadDatabaseSetFrom(sourceDatabaseFile);
 
-            this.newDB = new NetExamDatabase(destinationDatabaseFile);
-            this.newDB.Open();
-            this.prevDB = new NetExamDatabase(sourceDatabaseFile);
-            this.prevDB.Open();
+            try
+            {
+                this.newDB = new NetExamDatabase(destinationDatabaseFile);
+                this.newDB.Open();
+                this.prevDB = new NetExamDatabase(sourceDatabaseFile);
+                this.prevDB.Open();
 
-            this.StoreDatabaseSetTo(destinationDatabaseFile, set);
-
-            this.newDB.Close();
-            this.prevDB.Close();
+                this.StoreDatabaseSetTo(destinationDatabaseFile, set);
+            }
+            finally
+            {
+                this.newDB?.Close();
+                this.prevDB?.Close();
+            }
         }
 
         private void StoreDatabaseSetTo(string databaseFile, DatabaseDataSet ds)
@@ -192,8 +197,8 @@ namespace DBImporter
         private DatabaseDataSet LoadDatabaseSetFrom(string databaseFile)
         {
             LogManager.GetCurrentClassLogger().Trace("LoadDatabaseSetFrom");
-            this.StatusViewer.CurrentStatus = "Чтение данных";
-            var conn = new SqlCeConnection(@"Data Source=" + databaseFile + ";Persist Security Info=True;Max Database Size=2048;;Password=" + NetExamDatabase.Password);
+            this.Verbose("Чтение данных");
+            using var conn = new SqlCeConnection(@"Data Source=" + databaseFile + ";Persist Security Info=True;Max Database Size=2048;;Password=" + NetExamDatabase.Password);
             conn.Open();
             var ds = new DatabaseDataSet();
             var instructorsAdapter = new InstructorsTableAdapter() { Connection = conn };

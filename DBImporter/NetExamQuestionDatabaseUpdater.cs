@@ -18,16 +18,21 @@ namespace DBImporter
 
         public void Update(string destinationDatabaseFile, string sourceDatabaseFile)
         {
-            newDB = new NetExamQuestionDatabase(destinationDatabaseFile);
-            newDB.Open();
+            try
+            {
+                newDB = new NetExamQuestionDatabase(destinationDatabaseFile);
+                newDB.Open();
 
-            prevDB = new NetExamQuestionDatabase(sourceDatabaseFile);
-            prevDB.Open();
+                prevDB = new NetExamQuestionDatabase(sourceDatabaseFile);
+                prevDB.Open();
 
-            StoreDatabaseTo(newDB, prevDB);
-
-            newDB.Close();
-            prevDB.Close();
+                StoreDatabaseTo(newDB, prevDB);
+            }
+            finally
+            {
+                newDB?.Close();
+                prevDB?.Close();
+            }
         }
 
         #endregion

@@ -74,8 +74,12 @@ namespace Tests.DBImporter
             var destination = SdfFile.Create("QuestionEntities");
             var source = SdfFile.Create("QuestionEntities");
 
-            var error = Assert.Throws<EntityCommandExecutionException>(() => new BelreLorDatabaseUpdater { StatusViewer = new StatusLog() }.Update(destination, source));
+            var updater = new BelreLorDatabaseUpdater { StatusViewer = new StatusLog() };
+            var error = Assert.Throws<EntityCommandExecutionException>(() => updater.Update(destination, source));
             Assert.IsType<SqlCeException>(error.InnerException);
+            // оба файла закрыты
+            Assert.False(SdfFile.IsOpen(source) || SdfFile.IsOpen(destination));
+            GC.KeepAlive(updater);
         }
     }
 }

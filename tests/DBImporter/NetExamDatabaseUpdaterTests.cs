@@ -1,5 +1,6 @@
 extern alias importer;
 using System;
+using System.Data.SqlServerCe;
 using importer::DBImporter;
 using Xunit;
 
@@ -64,6 +65,12 @@ namespace Tests.DBImporter
             Assert.Equal("Вопрос", SdfFile.Scalar(destination, "SELECT text FROM Questions WHERE id = @p0 AND isArchive = 1", question));
             Assert.Equal(1L, SdfFile.Scalar(destination, "SELECT COUNT(*) FROM Answers WHERE questionId = @p0", question));
             Assert.Equal(1L, SdfFile.Scalar(destination, "SELECT COUNT(*) FROM ExamStudents WHERE exam_id = @p0 AND student_id = @p1", exam, student));
+
+            // повторный перенос без StatusViewer: администратор уже есть - ошибка, оба файла закрыты
+            var updater = new NetExamDatabaseUpdater();
+            Assert.Throws<SqlCeException>(() => updater.Update(destination, source));
+            Assert.False(SdfFile.IsOpen(source) || SdfFile.IsOpen(destination));
+            GC.KeepAlive(updater);
         }
     }
 }

@@ -1,5 +1,6 @@
 extern alias importer;
 using System;
+using System.Data;
 using importer::DBImporter;
 using Xunit;
 
@@ -35,6 +36,12 @@ namespace Tests.DBImporter
             Assert.Equal(1L, SdfFile.Scalar(destination, "SELECT COUNT(*) FROM Answers WHERE questionId = @p0", question));
             // старый файл без isArchive обновлён при открытии (_upgrade)
             Assert.False((bool)SdfFile.Scalar(source, "SELECT isArchive FROM Tickets"));
+
+            // повторный перенос: билет уже есть - ошибка, оба файла закрыты
+            var updater = new NetExamQuestionDatabaseUpdater { StatusViewer = status };
+            Assert.Throws<UpdateException>(() => updater.Update(destination, source));
+            Assert.False(SdfFile.IsOpen(source) || SdfFile.IsOpen(destination));
+            GC.KeepAlive(updater);
         }
     }
 }

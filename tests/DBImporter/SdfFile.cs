@@ -1,6 +1,10 @@
 extern alias importer;
+using System;
 using System.Data.SqlServerCe;
 using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using Tests.Migrator;
 
 namespace Tests.DBImporter
@@ -44,6 +48,25 @@ namespace Tests.DBImporter
         {
             using (var connection = Open(path))
                 return SdfModelFile.Scalar(connection, sql, values);
+        }
+
+        [DllImport("libc")]
+        private static extern IntPtr readlink(string path, byte[] buffer, IntPtr size);
+
+        /// <summary>
+        /// Держит ли этот процесс файл открытым (ссылки /proc/self/fd). Сначала сборка мусора:
+        /// команда SQLite, оставленная без Dispose, держит файл и после закрытия соединения
+        /// </summary>
+        public static bool IsOpen(string path)
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            var buffer = new byte[4096];
+            return Directory.GetFiles("/proc/self/fd").Any(fd =>
+            {
+                var length = (int)readlink(fd, buffer, (IntPtr)buffer.Length);
+                return length > 0 && Encoding.UTF8.GetString(buffer, 0, length) == Path.GetFullPath(path);
+            });
         }
     }
 }
