@@ -285,7 +285,7 @@ namespace SSCEToSQLiteMigrator
                 if (settingsElement == null)
                 {
                     Log("Invalid XML structure: Settings element not found.");
-                    return;
+                    throw new InvalidDataException("Settings element not found.");
                 }
 
                 // Update DBPath value
@@ -320,6 +320,7 @@ namespace SSCEToSQLiteMigrator
             catch (Exception ex)
             {
                 Log("При миграции файла настроек возникла ошибка: " + ex.Message);
+                throw;
             }
         }
 
@@ -736,7 +737,7 @@ namespace SSCEToSQLiteMigrator
                             while (reader.Read())
                             {
                                 var key = (string)reader["KEY"];
-                                var value = (string)reader["VALUE"];
+                                var value = reader["VALUE"] as string;
 
                                 var registryData = new SystemRegistryData
                                                    {
@@ -799,13 +800,14 @@ namespace SSCEToSQLiteMigrator
                 string stageName = null, Expression<Func<TEntity, bool>> filter = null)
                 where TEntity : class
             {
+                TContext sourceContext = null, targetContext = null;
                 try
                 {
-                    var sourceContext = _contextFactory.Invoke(new SqlCeConnection(SsceConnectionString), true);
+                    sourceContext = _contextFactory.Invoke(new SqlCeConnection(SsceConnectionString), true);
 
                     var connection = new SQLiteConnection(SqLiteConnectionString);
                     connection.Open();
-                    var targetContext = _contextFactory.Invoke(connection, false);
+                    targetContext = _contextFactory.Invoke(connection, true);
 
                     sourceContext.Configuration.AutoDetectChangesEnabled = false;
                     targetContext.Configuration.AutoDetectChangesEnabled = false;
@@ -866,6 +868,11 @@ namespace SSCEToSQLiteMigrator
                         ? string.Empty
                         : $"{stageName}. Ошибка: {exception.Message}. {exception.InnerException?.Message}");
                 }
+                finally
+                {
+                    sourceContext?.Dispose();
+                    targetContext?.Dispose();
+                }
             }
         }
 
@@ -887,12 +894,14 @@ namespace SSCEToSQLiteMigrator
                 where TBranchEntity : class
                 where TEntity : class
             {
+                databaseEntities sourceContext = null;
+                TContext targetContext = null;
                 try
                 {
-                    var sourceContext = _branchesContextFactory(BranchesConnectionString);
+                    sourceContext = _branchesContextFactory(BranchesConnectionString);
                     var connection = new SQLiteConnection(SqLiteConnectionString);
                     connection.Open();
-                    var targetContext = _contextFactory.Invoke(connection, false);
+                    targetContext = _contextFactory.Invoke(connection, true);
 
                     targetContext.Configuration.AutoDetectChangesEnabled = false;
 
@@ -951,6 +960,11 @@ namespace SSCEToSQLiteMigrator
                     Log(string.IsNullOrEmpty(stageName)
                         ? string.Empty
                         : $"{stageName}. Ошибка: {exception.Message}. { exception.InnerException?.Message}");
+                }
+                finally
+                {
+                    sourceContext?.Dispose();
+                    targetContext?.Dispose();
                 }
             }
         }

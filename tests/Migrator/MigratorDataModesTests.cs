@@ -27,6 +27,7 @@ namespace Tests.Migrator
         private static void AssertAll(string target, string output)
         {
             Assert.Equal(2, Count(target, "SystemRegistry", "(KEY = 'DbVersion' AND VALUE = '7') OR (KEY = 'ContentVersion' AND VALUE = '00000007')"));
+            Assert.Equal(1, Count(target, "SystemRegistry", "KEY = 'Note' AND VALUE IS NULL"));
             Assert.All(ContentTables, t => Assert.Equal(1, Count(target, t)));
             Assert.Equal(7, Scalar(target, "SELECT DbVersion FROM DBVERSION"));
             Assert.All(new[] { "Images", "Tickets", "Questions" }, t => Assert.Equal(2, Count(target, t)));
@@ -70,6 +71,13 @@ namespace Tests.Migrator
             Assert.Equal(0, exitCode);
             AssertAll(target, output);
             Assert.True(File.Exists(sdf));
+
+            // таблица SystemRegistry уже есть в целевой базе: версии не перенесены - ошибка
+            var withRegistry = Path.Combine(folder, "registry.sqlite3");
+            Scalar(withRegistry, "CREATE TABLE SystemRegistry (KEY NVARCHAR(512) NOT NULL PRIMARY KEY, VALUE NVARCHAR(512))");
+            (exitCode, output) = MigratorRun.Run("--mode", "all", "--sdf", sdf, "--sqlite", withRegistry);
+            Assert.Equal(1, exitCode);
+            Assert.Contains("При копировании данных возникли ошибки, исходная база не удалена", output);
         }
 
         [Fact]

@@ -61,16 +61,21 @@ namespace Tests.Migrator
         }
 
         [Fact]
-        public void SettingsModeLeavesFileWithoutSettingsElement()
+        public void SettingsModeFailsOnFileWithoutSettingsElementOrMissingFile()
         {
             var file = Path.Combine(MigratorRun.NewTempFolder(), "s.xml");
             File.WriteAllText(file, "<Other xmlns=\"http://tempuri.org/SettingsFile.xsd\"><DBPath>x</DBPath></Other>");
 
             var (exitCode, output) = MigratorRun.Run("--mode", "settings", file, "a", "b", "c", "--show-log");
 
-            Assert.Equal(0, exitCode);
+            Assert.Equal(1, exitCode);
             Assert.Contains("Invalid XML structure: Settings element not found.", output);
             Assert.Equal("<Other xmlns=\"http://tempuri.org/SettingsFile.xsd\"><DBPath>x</DBPath></Other>", File.ReadAllText(file));
+
+            // нет файла настроек: ошибка доходит до кода выхода и без --show-log
+            (exitCode, output) = MigratorRun.Run("--mode", "settings", file + ".missing", "a", "b", "c");
+            Assert.Equal(1, exitCode);
+            Assert.Contains("FileNotFoundException", output);
         }
 
         [Fact]

@@ -84,7 +84,7 @@ namespace Tests.Migrator
 
                 // теневых ответов нет: этот этап должен сообщить о пустой выборке
                 context.Database.ExecuteSqlCommand("CREATE TABLE SystemRegistry (KEY NVARCHAR(512) NOT NULL PRIMARY KEY, VALUE NVARCHAR(512))");
-                context.Database.ExecuteSqlCommand("INSERT INTO SystemRegistry (KEY, VALUE) VALUES ('DbVersion', '7'), ('ContentVersion', '00000007')");
+                context.Database.ExecuteSqlCommand("INSERT INTO SystemRegistry (KEY, VALUE) VALUES ('DbVersion', '7'), ('ContentVersion', '00000007'), ('Note', NULL)");
                 return file;
             }
         }
